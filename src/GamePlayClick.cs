@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class GamePlayClick : MonoBehaviour
+{
+	
+	void OnMouseDown()
+	{
+		Application.LoadLevel("Game Play");
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class EnemyCloud : MonoBehaviour
+{
+	private Transform myTransform;
+
+	private void Start()
+	{
+		this.myTransform = base.transform;
+		// Scaled once in Start by (1 − calculated scale). For example, 0.25 leaves 75% size.
+		this.myTransform.localScale = new Vector3(this.myTransform.localScale.x * (1f - GameVariables.getCalculatedScale()), this.myTransform.localScale.y * (1f - GameVariables.getCalculatedScale()), this.myTransform.localScale.z);
+	}
+}

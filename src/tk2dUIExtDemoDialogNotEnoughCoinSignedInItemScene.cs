@@ -1,0 +1,47 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+// Example menu. This inherits tk2dUIExtNavigationElement so it can be added
+// to a tk2dUIExtDialogLayer.
+
+[AddComponentMenu("2D Toolkit UI Extensions/Demo/Dialogs/tk2dUIExtDemoDialogNotEnoughCoinSignedInItemScene")]
+public class tk2dUIExtDemoDialogNotEnoughCoinSignedInItemScene : tk2dUIExtNavigationElement {
+
+    public GameObject QuitCikisNo;
+
+    public tk2dTextMesh CoinTotal;
+
+    /// <summary>
+    /// Set in the Inspector. It must name an item known to the Soomla store.
+    /// </summary>
+    public string productID;
+
+    public override void OnNavigatedTo(Dictionary<string, object> args) {
+
+    }
+
+    public override void OnNavigatedFrom() {
+
+    }
+
+    /// <summary>
+    /// Buys productID and then shows the currency_coin balance as read right after BuyItem returns.
+    /// </summary>
+    public void OnYesClick() {
+        SoundEffectManager.instance.clickSoundPlay();
+        Soomla.Store.StoreInventory.BuyItem(productID);
+        var abc = Soomla.Store.StoreInventory.GetItemBalance("currency_coin");
+        CoinTotal.text = abc.ToString();
+
+        QuitCikisNo.SetActive(false);
+        GameManager.isDialogOpen = false;
+    }
+
+    public void OnNoClick() {
+        SoundEffectManager.instance.clickSoundPlay();
+        QuitCikisNo.SetActive(false);
+        GameManager.isDialogOpen = false;
+    }
+
+
+}
