@@ -106,6 +106,11 @@ public class GameManager : MonoBehaviour {
 		}
 	}
 
+	public static class SUPPORTED_TRANSLATED_LANGAUGES
+	{
+		public const int ENGLISH = 0;
+	}
+
 	public enum GameState
 	{
 		None,

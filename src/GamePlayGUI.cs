@@ -759,7 +759,7 @@ public class GamePlayGUI : MonoBehaviour
             Player.instance.EnableMagneticField();
             windowGame.startCheck(1);
             int index=CoinSaydirma.instance.ActivateItemButtonKullanma(posMagnet, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index];
+            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
             ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
             fnc.centerX = 104.97f;
             fnc.centerY = -1.88f;
@@ -781,7 +781,7 @@ public class GamePlayGUI : MonoBehaviour
             Player.instance.EnableSlowTime();
             windowGame.startCheck(3);
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posSlow, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index];
+            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
             ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
             fnc.centerX = 104.97f;
             fnc.centerY = -1.06f;
@@ -799,7 +799,7 @@ public class GamePlayGUI : MonoBehaviour
             windowGame.startCheck(0);
             GameManager.SheildSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posShield, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index];
+            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
             ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
             fnc.centerX = 104.23f;
             fnc.centerY = -2.72f;
@@ -822,7 +822,7 @@ public class GamePlayGUI : MonoBehaviour
              
             GameManager.turboSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posTurbo, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index];
+            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
             ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
             fnc.centerX = 102.72f;
             fnc.centerY = -2.72f;
@@ -845,7 +845,7 @@ public class GamePlayGUI : MonoBehaviour
             updateHealthIncrease();
             GameManager.healthSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posHealth, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index];
+            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
             ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
             fnc.centerX = 104.97f;
             fnc.centerY = -2.72f;
@@ -867,7 +867,7 @@ public class GamePlayGUI : MonoBehaviour
             SoundFxManager.instance.BombEfectSoundPlay();
             GameManager.BombSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posBomb, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index];
+            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
             ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
             fnc.centerX = 103.48f;
             fnc.centerY = -2.72f;
@@ -885,7 +885,7 @@ public class GamePlayGUI : MonoBehaviour
             SoundFxManager.instance.MissileEfectSoundPlay();
             GameManager.fuzeSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posRocket, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index];
+            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
             ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
             fnc.centerX = 104.97f;
             fnc.centerY = -0.22f;
