@@ -19,6 +19,7 @@ public static class Program
 		Scenes.Register();
 		Engine.Start(prefs, seed);
 		Frames(10);
+		if (Environment.GetEnvironmentVariable("DUMP") != null) foreach (GameObject g in Engine.SceneObjects()) Console.WriteLine((g.transform.parent == null ? "" : g.transform.parent.name + "/") + g.name + (g.activeSelf ? "" : " (off)"));
 		string line;
 		while ((line = Console.ReadLine()) != null && Run(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries))) { }
 		Engine.Quit();
@@ -125,6 +126,10 @@ public static class Program
 			if (bar != null) Console.WriteLine(g.name + ": " + bar.Status);
 			tk2dUIProgressBar progress = g.GetComponent<tk2dUIProgressBar>();
 			if (progress != null) Console.WriteLine(g.name + ": " + progress.Value.ToString("F2", CultureInfo.InvariantCulture));
+			tk2dUIExtIndicator indicator = g.GetComponent<tk2dUIExtIndicator>();
+			if (indicator != null) Console.WriteLine(g.name + ": " + indicator.Level + "/" + indicator.maxLevels);
+			AudioSource sound = g.GetComponent<AudioSource>();
+			if (sound != null && sound.isPlaying) Console.WriteLine("sound: " + g.name);
 			if (g.GetComponent<Image>() != null) Console.WriteLine("image: " + g.name);
 			if (IsButton(g)) Console.WriteLine("button: " + g.name);
 		}

@@ -1122,6 +1122,7 @@ public class tk2dUIExtDemoWindowMenu : tk2dUIExtNavigationElement
 			SoundEffectManager.instance.StopMenuMusicSound();
 			GameManager.isLoadingMi = true;
 			LoadingDialog.SetActive(true);
+			Application.LoadLevel("Game Play");
 		}
 		
 	}
@@ -2251,7 +2252,7 @@ public class tk2dUIExtDemoWindowMenu : tk2dUIExtNavigationElement
 			helpMenuTextScoreList[3].text = "> Number of enemies you destroyed with Rocket or Bomb item during the game is counted and added to the score you did. So you can get higher scores by destroying more enemies with these items.";
 			helpMenuTextScoreList[4].text = "> Number of coins you collected during the game is counted and added to the score you did. So you can get higher scores by collecting more coins.";
 			helpMenuTextScoreList[5].text = "> Number of power-up and positive surprise game items you collected during the game is counted and added to the score you did. So you can get higher scores by collecting these game items.";
-			helpMenuTextRulesList[6].text = "> Number of to-be-avoided and negative surprise game items you collected during the game is counted and subtracted from the score you did. So you should avoid these game items.";
+			helpMenuTextScoreList[6].text = "> Number of to-be-avoided and negative surprise game items you collected during the game is counted and subtracted from the score you did. So you should avoid these game items.";
 		}else if(GameManager.selectedLanguage == 1){
 			helpMenuTextItemBaslik[0].text = "Güçlenme Unsurları";
 			helpMenuTextItemBaslik[1].text = "Kaçınılan Unsurlar";
@@ -2309,7 +2310,7 @@ public class tk2dUIExtDemoWindowMenu : tk2dUIExtNavigationElement
 			helpMenuTextScoreList[3].text = "> Roket veya Bomba unsurları ile yok ettiğiniz düşmanlar sayılarak skorunuza eklendiği için, daha fazla düşmanı bu unsurlarla yok ederek daha yüksek skorlar yapabilirsiniz.";
 			helpMenuTextScoreList[4].text = "> Oyunda ilerlerken toplamış olduğunuz paralar sayılarak skorunuza eklendiği için, daha fazla para toplayarak daha yüksek skorlar yapabilirsiniz.";
 			helpMenuTextScoreList[5].text = "> Oyunda ilerlerken toplamış olduğunuz güçlenme ve pozitif sürpriz oyun unsurları sayılarak skorunuza eklendiği için, daha fazla bu unsurlardan toplayarak daha yüksek skorlar yapabilirsiniz.";
-			helpMenuTextRulesList[6].text = "> Oyunda ilerlerken toplamış olduğunuz kaçınılması gereken ve negatif sürpriz oyun unsurları sayılarak skorunuzdan çıkarıldığı için, bu unsurlardan kaçmalısınız.";
+			helpMenuTextScoreList[6].text = "> Oyunda ilerlerken toplamış olduğunuz kaçınılması gereken ve negatif sürpriz oyun unsurları sayılarak skorunuzdan çıkarıldığı için, bu unsurlardan kaçmalısınız.";
 		}
 		
 		// Each help tab's scroll content is reset to the top whenever help is opened.
