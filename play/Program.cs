@@ -122,6 +122,8 @@ public static class Program
 		{
 			tk2dTextMesh text = g.GetComponent<tk2dTextMesh>();
 			if (text != null) Console.WriteLine(g.name + ": " + text.text);
+			TextMesh mesh = g.GetComponent<TextMesh>();
+			if (mesh != null) Console.WriteLine(g.name + ": " + mesh.text);
 			tk2dUIExtStatusBar bar = g.GetComponent<tk2dUIExtStatusBar>();
 			if (bar != null) Console.WriteLine(g.name + ": " + bar.Status);
 			tk2dUIProgressBar progress = g.GetComponent<tk2dUIProgressBar>();
@@ -130,7 +132,7 @@ public static class Program
 			if (indicator != null) Console.WriteLine(g.name + ": " + indicator.Level + "/" + indicator.maxLevels);
 			AudioSource sound = g.GetComponent<AudioSource>();
 			if (sound != null && sound.isPlaying) Console.WriteLine("sound: " + g.name);
-			if (g.GetComponent<Image>() != null) Console.WriteLine("image: " + g.name);
+			if (g.GetComponent<Image>() != null) Console.WriteLine("image: " + g.name + (g.tag == "Player" ? " at " + g.transform.position : ""));
 			if (IsButton(g)) Console.WriteLine("button: " + g.name);
 		}
 		Console.WriteLine("end");
