@@ -103,6 +103,8 @@ public static partial class Scenes
 		gui.menuFirstItemText = Text("menuFirstItemText", firstItem.gameObject);
 		var completed = Dialog<tk2dUIExtDemoWindowCompleted>("menuGameOver", null, "OnMenuClick", "OnRestartClick", "ShareFacebook", "ShareTwitter");
 		Fill(completed, n => completed.gameObject);
+		completed.newHighScore.SetActive(false);
+		completed.yeniYuksekSkor.SetActive(false);
 		Obj("RestartButton", completed.gameObject).AddComponent<Restart>();
 		Obj("GamePlayClick", completed.gameObject).AddComponent<GamePlayClick>();
 		Fill(settings, n => settings.gameObject);

@@ -25,11 +25,19 @@ public sealed class Game : IDisposable
 		foreach (string c in commands) p.StandardInput.WriteLine(c);
 		p.StandardInput.WriteLine("quit");
 		p.StandardInput.Close();
-		string output = p.StandardOutput.ReadToEnd();
+		string output = p.StandardOutput.ReadToEnd().Replace("\r", "");
 		p.WaitForExit();
 		string err = errors.Result;
 		if (err.Length > 0) throw new Exception("the game raised: " + err + "\noutput:\n" + output);
 		return output;
+	}
+
+	/// <summary>The lines of the last show in the output.</summary>
+	public static string[] Shown(string output)
+	{
+		string[] lines = output.Split('\n');
+		int end = Array.LastIndexOf(lines, "end"), start = Array.FindLastIndex(lines, end, l => l.StartsWith("scene: "));
+		return lines[start..end];
 	}
 
 	/// <summary>The stored int of a key, or null when the prefs file holds none.</summary>
@@ -39,6 +47,8 @@ public sealed class Game : IDisposable
 		string[] line = File.ReadAllLines(Prefs).Select(l => l.Split(' ')).FirstOrDefault(l => l[0] == key && l[1] == "int");
 		return line == null ? null : int.Parse(line[2]);
 	}
+
+	public int Coins { get { return Int("soomla_balance_currency_coin") ?? 0; } }
 
 	public void SetInt(string key, int value)
 	{
