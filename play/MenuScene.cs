@@ -162,11 +162,16 @@ public static partial class Scenes
 		string[] tabs = { "Item", "Enemy", "Control", "Rules", "Score" };
 		menu.tabsHelp = new tk2dUIToggleButton[5];
 		menu.contentsHelp = new GameObject[5];
+		tk2dUIExtTabContainer container = window.AddComponent<tk2dUIExtTabContainer>();
 		for (int i = 0; i < 5; i++)
 		{
-			menu.tabsHelp[i] = Obj("HelpTab" + tabs[i], window).AddComponent<tk2dUIToggleButton>();
+			GameObject tab = Btn("HelpTab" + tabs[i], window, container, "SelectTab");
+			tab.GetComponent<Button>().argument = i;
+			menu.tabsHelp[i] = tab.AddComponent<tk2dUIToggleButton>();
 			menu.contentsHelp[i] = Obj("helpContentTab" + (i + 1), window);
 		}
+		container.tabs = menu.tabsHelp;
+		container.contents = menu.contentsHelp;
 		int[] lengths = { 16, 3, 5, 5, 2, 2, 12, 1, 7, 1 };
 		string[] lists = { "helpMenuTextItemList", "helpMenuTextItemBaslik", "helpMenuTextEnemyList", "helpMenuTextEnemyBaslik", "helpMenuTextControlList", "helpMenuTextControlBaslik", "helpMenuTextRulesList", "helpMenuTextRulesBaslik", "helpMenuTextScoreList", "helpMenuTextScoreBaslik" };
 		for (int i = 0; i < lists.Length; i++)

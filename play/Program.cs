@@ -107,7 +107,7 @@ public static class Program
 		Button b = button.GetComponent<Button>();
 		if (b != null)
 		{
-			Engine.Call(b.target, b.method);
+			Engine.Call(b.target, b.method, b.argument);
 			return;
 		}
 		button.SendMessage("OnMouseDown");
@@ -144,6 +144,7 @@ public class Button : MonoBehaviour
 {
 	public MonoBehaviour target;
 	public string method;
+	public object argument;
 }
 
 /// <summary>A blank placeholder for a picture of the game's art.</summary>

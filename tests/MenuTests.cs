@@ -153,12 +153,13 @@ public class MenuTests
 	public void HelpScoreListKeepsTheRulesApart()
 	{
 		using var game = new Game();
-		string[] help = Game.Shown(game.Run("tap HelpButton", "show"));
-		Assert.Contains(help, l => l.StartsWith("helpMenuTextScoreList6: > Number of to-be-avoided"));
-		Assert.DoesNotContain(help, l => l.StartsWith("helpMenuTextRulesList6: > Number of"));
+		string output = game.Run("tap HelpButton", "tap HelpTabRules", "show", "tap HelpTabScore", "show");
+		Assert.Contains("helpMenuTextRulesList6: > You can’t activate Turbo and Shield item simultaneously. You have to wait until the duration time of the firstly activated one passes.", Game.Shown(output.Substring(0, output.IndexOf("end") + 3)));
+		Assert.Contains(Game.Shown(output), l => l.StartsWith("helpMenuTextScoreList6: > Number of to-be-avoided"));
 		game.SetInt("selectedLanguage", 1);
-		help = Game.Shown(game.Run("tap HelpButton", "show"));
-		Assert.DoesNotContain(help, l => l.StartsWith("helpMenuTextRulesList6: > Oyunda ilerlerken"));
+		output = game.Run("tap HelpButton", "tap HelpTabRules", "show", "tap HelpTabScore", "show");
+		Assert.Contains(Game.Shown(output.Substring(0, output.IndexOf("end") + 3)), l => l.StartsWith("helpMenuTextRulesList6: > Turbo ve Kalkan"));
+		Assert.Contains(Game.Shown(output), l => l.StartsWith("helpMenuTextScoreList6: > Oyunda ilerlerken"));
 	}
 
 	[Fact]
