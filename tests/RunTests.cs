@@ -20,12 +20,12 @@ public class RunTests
 		return output.Split("end\n").Where(s => s.Contains("scene: ")).ToArray();
 	}
 
-	static float Number(string[] shown, string name)
+	internal static float Number(string[] shown, string name)
 	{
 		return float.Parse(shown.First(l => l.StartsWith(name + ": ")).Substring(name.Length + 2), System.Globalization.CultureInfo.InvariantCulture);
 	}
 
-	static float PlaneY(string[] shown)
+	internal static float PlaneY(string[] shown)
 	{
 		string at = shown.First(l => l.StartsWith("image: Plane")).Split(" at (")[1];
 		return float.Parse(at.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
@@ -71,5 +71,49 @@ public class RunTests
 		Assert.True(top > 1f && top <= 5.7f, "climb within the plane's speed " + top);
 		Assert.InRange(drift - top, 0f, 0.5f);
 		Assert.True(low < top - 3f && low >= top - 2f * 5.7f, "sinks within the plane's speed " + low);
+	}
+}
+
+public class RunEventTests
+{
+	static readonly string[] toRun = { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5" };
+
+	static string Play(Game game, string[] prefs, params string[] commands)
+	{
+		game.Run();
+		for (int i = 0; i + 1 < prefs.Length; i += 2) game.SetInt(prefs[i], int.Parse(prefs[i + 1]));
+		return game.Run(toRun.Concat(commands).ToArray());
+	}
+
+	/// <summary>Level flight near y 0 for the given number of 1.8 s steps, with a show after each.</summary>
+	static string[] Level(int steps)
+	{
+		return Enumerable.Range(0, steps).SelectMany(i => new[] { "hold down 0.06", "wait 0.9", "hold up 0.06", "wait 0.9", "show" }).Prepend("hold up 0.03").ToArray();
+	}
+
+	[Fact]
+	public void CoinsCountAndMultiply()
+	{
+		using var game = new Game();
+		string output = Play(game, new[] { "isFirstGame", "1" }, Level(12));
+		Assert.Contains("coinSaydirmaText(Clone): +1", output);
+		int[] coins = output.Split('\n').Where(l => l.StartsWith("Coins: ")).Select(l => int.Parse(l.Substring(7))).ToArray();
+		// An x3 coin triples what the run has collected so far.
+		Assert.Contains(Enumerable.Range(1, coins.Length - 1), i => coins[i - 1] > 0 && coins[i] >= 3 * coins[i - 1]);
+	}
+
+	[Fact]
+	public void TheMagnetPullsCoinsInAndTalliesThem()
+	{
+		using var game = new Game();
+		string[] magnet = { "isFirstGame", "1", "scene1_item2", "1", "scene1_item3", "1", "magnetSayisi", "1" };
+		string output = Play(game, magnet, "hold up 0.4", "wait 0.2", "tap magnetButton", "show", "wait 2.5", "show");
+		Assert.Contains("image: magnetImage", output);
+		Assert.Contains("magnetText: 0", output);
+		Assert.True(RunTests.Number(Game.Shown(output), "Coins") >= 3, output);
+		Assert.Contains("coinSaydirmaText(Clone): +", output);
+		using var without = new Game();
+		output = Play(without, magnet.Take(6).ToArray(), "hold up 0.4", "wait 0.2", "tap magnetButton", "wait 2.5", "show");
+		Assert.Contains("Coins: 0", output);
 	}
 }
