@@ -116,4 +116,69 @@ public class RunEventTests
 		output = Play(without, magnet.Take(6).ToArray(), "hold up 0.4", "wait 0.2", "tap magnetButton", "wait 2.5", "show");
 		Assert.Contains("Coins: 0", output);
 	}
+
+	[Fact]
+	public void AFirstPickUpExplainsItselfPausedAndResumesThroughTheCountdown()
+	{
+		using var game = new Game();
+		string output = Play(game, new[] { "isFirstGame", "1" }, Level(27).Concat(new[] { "wait 1", "show", "tap OnNoClick", "wait 0.6", "show", "wait 1.5", "show" }).ToArray());
+		string[] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).ToArray();
+		string[] dialog = Game.Shown(shows[^3] + "end"), countdown = Game.Shown(shows[^2] + "end"), resumed = Game.Shown(output);
+		Assert.Contains("menuFirstItemText: Health: This item increases the health of your plane by 1 bar if it is not full", dialog);
+		Assert.Contains("healthText: 1", dialog);
+		Assert.Equal(RunTests.Number(dialog, "Score"), RunTests.Number(countdown, "Score"));
+		Assert.Contains("geriSayimText: 2", countdown);
+		Assert.True(RunTests.Number(resumed, "Score") > RunTests.Number(countdown, "Score"));
+		Assert.Equal(1, game.Int("isFirstHealth"));
+	}
+
+	[Fact]
+	public void AHitTakesAStarUnlessTheShieldKicksTheEnemyAway()
+	{
+		using var game = new Game();
+		string[] hit = Game.Shown(Play(game, new[] { "isFirstGame", "1" }, "hold up 0.05", "wait 11.5", "show"));
+		Assert.Contains("image: star2_d", hit);
+		Assert.Contains("image: afterHealthDecrease", hit);
+		using var shielded = new Game();
+		string output = Play(shielded, new[] { "isFirstGame", "1", "scene1_item2", "1", "SheildSayisi", "1", "isFirstShield", "1" },
+			"hold up 0.05", "wait 9", "tap shieldButton", "wait 2.5", "show");
+		Assert.Contains("image: star2", Game.Shown(output));
+		Assert.Contains("posItemAlmaText(Clone): Kick +1", Game.Shown(output));
+	}
+
+	// On the first game, flying low from the start crashes into the last star after about a minute.
+	static readonly string[] crash = { "hold down 0.6", "wait 2.5", "tap OnNoClick", "wait 59.5" };
+
+	[Fact]
+	public void ACrashOffersSaveMeWhichReloadsTheRunFromTheSavedDistance()
+	{
+		using var game = new Game();
+		string output = Play(game, new[] { "soomla_balance_currency_coin", "12000" }, crash.Append("show").Append( "tap OnSaveMeClick").Append("wait 0.5").Append("show").ToArray());
+		string[] saveMe = Game.Shown(output.Substring(0, output.IndexOf("end\n") + 4));
+		Assert.Contains("saveMeCost: 5000", saveMe);
+		Assert.Contains("yourCoinTotal: 12000", saveMe);
+		Assert.Equal(7000, game.Coins);
+		Assert.Equal(1, game.Int("saveMeCount"));
+		string[] again = Game.Shown(output);
+		Assert.True(RunTests.Number(again, "Score") > 200f);
+		Assert.Contains("button: upButton", again);
+	}
+
+	[Fact]
+	public void WithoutCoinsSaveMeEndsTheRunAndTheTallyIsStored()
+	{
+		using var game = new Game();
+		string output = Play(game, new string[0], crash.Concat(new[] { "tap OnSaveMeClick", "show", "tap OnNoClick", "wait 4", "show",
+			"tap ShareTwitter", "tap ShareFacebook", "tap OnMenuClick", "wait 0.5" }).ToArray());
+		Assert.Contains("NotEnoughCoin: You don't have enough coins.", output);
+		string[] tally = Game.Shown(output);
+		int survival = (int)RunTests.Number(tally, "survivalScore");
+		Assert.True(survival > 20000);
+		Assert.Equal(survival, (int)RunTests.Number(tally, "scoreText"));
+		Assert.Contains("image: newHighScore", tally);
+		Assert.Equal(survival, game.Int("bestScore"));
+		Assert.Contains("open: http://twitter.com/intent/tweet?text=My+Air+Run%3ASnappy+Plane+Score%3A+" + survival, output);
+		Assert.Contains("open: http://www.facebook.com/dialog/feed?app_id=", output);
+		Assert.EndsWith("scene: menu\nad: AdMob interstitial\n", output.Replace("ad: AdMob banner\n", ""));
+	}
 }
