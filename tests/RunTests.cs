@@ -181,4 +181,65 @@ public class RunEventTests
 		Assert.Contains("open: http://www.facebook.com/dialog/feed?app_id=", output);
 		Assert.EndsWith("scene: menu\nad: AdMob interstitial\n", output.Replace("ad: AdMob banner\n", ""));
 	}
+
+	static string[] AllItems()
+	{
+		string[] counts = { "magnetSayisi", "SheildSayisi", "BombSayisi", "HealthSayisi", "SlowTimeSayisi", "TurboSayisi", "FuzeSayisi" };
+		string[] firsts = { "isFirstGame", "isFirstMagnet", "isFirstHealth", "isFirstShield", "isFirstSlow", "isFirstTurbo", "isFirstRocket", "isFirstBomb" };
+		return Enumerable.Range(2, 6).Select(i => "scene1_item" + i).Concat(counts).Concat(firsts).SelectMany(k => new[] { k, "1" }).ToArray();
+	}
+
+	[Fact]
+	public void TheItemButtonsFollowTheirRules()
+	{
+		using var game = new Game();
+		string output = Play(game, AllItems(), "hold up 0.05", "tap healthButton", "show", "wait 8.5", "tap bombButton", "show", "wait 0.5", "tap rocketButton", "show",
+			"wait 1", "tap slowTimeButton", "wait 1", "show", "wait 9", "show", "tap turboButton", "wait 1", "show", "wait 9", "show");
+		string[][] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Game.Shown(b + "end")).ToArray();
+		Assert.Contains("healthText: 1", shows[0]);
+		Assert.Contains("bombText: 0", shows[1]);
+		Assert.Contains("posItemAlmaText(Clone): Enemy +1", shows[1]);
+		Assert.DoesNotContain("image: EnemyNewMoving", shows[1]);
+		Assert.Contains("rocketText: 0", shows[2]);
+		Assert.Contains("image: Rocket(Clone)", shows[2]);
+		Assert.Contains(shows[3], l => l.StartsWith("progressBarSlow: "));
+		float slow = RunTests.Number(shows[4], "Score") - RunTests.Number(shows[3], "Score");
+		Assert.InRange(slow, 5f, 20f);
+		Assert.Contains(shows[5], l => l.StartsWith("progressBarTurbo: "));
+		Assert.Contains("image: shieldImage", shows[5]);
+		float turbo = RunTests.Number(shows[6], "Score") - RunTests.Number(shows[5], "Score");
+		Assert.True(turbo > 100f, "turbo " + turbo);
+		Assert.DoesNotContain(shows[6], l => l.StartsWith("progressBarTurbo: "));
+		Assert.Contains("slowTimeText: 0", shows[6]);
+		Assert.Contains("turboText: 0", shows[6]);
+	}
+
+	[Fact]
+	public void PauseFreezesTheRunAndMenuBackPutsUnusedItemsBack()
+	{
+		using var game = new Game();
+		string output = Play(game, new[] { "isFirstGame", "1", "HealthSayisi", "3" }, "hold up 0.05", "wait 1", "key escape", "show", "wait 1", "show",
+			"tap settingsPressed", "tap controlClick", "tap OnNoClick", "tap ResumePlay", "wait 0.6", "show", "wait 2", "show", "key escape", "tap MenuBack", "wait 0.5");
+		string[][] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Game.Shown(b + "end")).ToArray();
+		Assert.Contains("button: ResumePlay", shows[0]);
+		Assert.Equal(RunTests.Number(shows[0], "Score"), RunTests.Number(shows[1], "Score"));
+		Assert.Contains("geriSayimText: 2", shows[2]);
+		Assert.True(RunTests.Number(shows[3], "Score") > RunTests.Number(shows[2], "Score"));
+		Assert.Equal(0, game.Int("controlSetting"));
+		Assert.EndsWith("scene: menu\n", output.Replace("ad: AdMob banner\n", ""));
+		Assert.Equal(3, game.Int("HealthSayisi"));
+	}
+
+	[Fact]
+	public void TheEasyPartEndsAt300MetresAndTheFirstGameHasAHint()
+	{
+		using var game = new Game();
+		string output = Play(game, new[] { "isFirstGame", "1" }, "hold down 0.6", "wait 76", "show");
+		Assert.Contains("menuFirstItemText: Challengin parts are to be start. Don't forget to use your items!", Game.Shown(output));
+		using var first = new Game();
+		output = Play(first, new string[0], "hold up 0.05", "wait 1.5", "show", "wait 1", "show");
+		Assert.DoesNotContain("menuFirstItemText", output.Substring(0, output.IndexOf("end\n")));
+		Assert.Contains("menuFirstItemText: You can pass 300 mt easily but challenging parts will be waiting for you!", Game.Shown(output));
+		Assert.Equal(1, first.Int("isFirstGame"));
+	}
 }
