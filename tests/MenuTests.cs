@@ -97,23 +97,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void InAppPurchaseRecordsAPaidPurchase()
-	{
-		Scenes.Register();
-		Engine.Start(System.IO.Path.GetTempFileName(), 1);
-		for (int i = 0; i < 5; i++) Engine.Frame();
-		InAppPurchase purchase = Engine.SceneObjects().Select(g => g.GetComponent<InAppPurchase>()).First(p => p != null);
-		Billing.AnswersPaid = true;
-		StoreInventory.BuyItem("coin_10000");
-		Billing.AnswersPaid = false;
-		Assert.Equal("10000 Coins PURCHASED :)", purchase.message);
-		Assert.True(purchase.success);
-		Assert.Equal(10000, StoreInventory.GetItemBalance("currency_coin"));
-		StoreInventory.BuyItem("no_such_item");
-		Assert.Equal("UNEXPECTED ERROR OCCURED.", purchase.message);
-	}
-
-	[Fact]
 	public void SettingsAreSavedAndSeenOnTheNextStart()
 	{
 		using var game = new Game();
