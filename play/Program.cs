@@ -19,7 +19,6 @@ public static class Program
 		Scenes.Register();
 		Engine.Start(prefs, seed);
 		Frames(10);
-		if (Environment.GetEnvironmentVariable("DUMP") != null) foreach (GameObject g in Engine.SceneObjects()) Console.WriteLine((g.transform.parent == null ? "" : g.transform.parent.name + "/") + g.name + (g.activeSelf ? "" : " (off)"));
 		string line;
 		while ((line = Console.ReadLine()) != null && Run(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries))) { }
 		Engine.Quit();

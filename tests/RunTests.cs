@@ -8,7 +8,7 @@ public class RunTests
 	static readonly string[] toRun = { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5" };
 
 	/// <summary>A first start (which stores the defaults), the given stored ints, then the commands from the start of a run.</summary>
-	static string Play(Game game, string[] prefs, params string[] commands)
+	internal static string Play(Game game, string[] prefs, params string[] commands)
 	{
 		game.Run();
 		for (int i = 0; i + 1 < prefs.Length; i += 2) game.SetInt(prefs[i], int.Parse(prefs[i + 1]));
@@ -76,14 +76,7 @@ public class RunTests
 
 public class RunEventTests
 {
-	static readonly string[] toRun = { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5" };
-
-	static string Play(Game game, string[] prefs, params string[] commands)
-	{
-		game.Run();
-		for (int i = 0; i + 1 < prefs.Length; i += 2) game.SetInt(prefs[i], int.Parse(prefs[i + 1]));
-		return game.Run(toRun.Concat(commands).ToArray());
-	}
+	static string Play(Game game, string[] prefs, params string[] commands) { return RunTests.Play(game, prefs, commands); }
 
 	/// <summary>Level flight near y 0 for the given number of 1.8 s steps, with a show after each.</summary>
 	static string[] Level(int steps)
