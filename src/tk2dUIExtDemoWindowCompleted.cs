@@ -126,7 +126,7 @@ public class tk2dUIExtDemoWindowCompleted : tk2dUIExtNavigationElement
             {
                 PlayerPrefs.SetInt("bestScoreSignIn", this.totalScore);
                 // The value read back was just written above, so it equals totalScore.
-                UnityEngine.Social.ReportScore((long) PlayerPrefs.GetInt("bestScore"), "LEADERBOARD_ID_PLACEHOLDER", delegate (bool success) {
+                UnityEngine.Social.ReportScore((long) PlayerPrefs.GetInt("bestScore"), "YOUR_LEADERBOARD_ID", delegate (bool success) {
                     print(success ? "Score reported successfully" : "Score failed to report");
                 });
             }

@@ -235,4 +235,16 @@ public class RunEventTests
 		Assert.Contains("menuFirstItemText: You can pass 300 mt easily but challenging parts will be waiting for you!", Game.Shown(output));
 		Assert.Equal(1, first.Int("isFirstGame"));
 	}
+
+	[Fact]
+	public void UnansweredSaveMeTimesOutAndASignedInBestIsReported()
+	{
+		using var game = new Game();
+		game.Run();
+		string output = game.Run(new[] { "tap signInButton" }.Concat(new[] { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5" })
+			.Concat(crash).Concat(new[] { "wait 3.5", "show", "tap OnMenuClick", "wait 0.5", "tap leaderShipButton" }).ToArray());
+		Assert.Contains("button: OnRestartClick", Game.Shown(output));
+		Assert.Contains("Score reported successfully", output);
+		Assert.Contains("leaderboard YOUR_LEADERBOARD_ID: " + game.Int("bestScore"), output);
+	}
 }
