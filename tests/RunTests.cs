@@ -247,4 +247,16 @@ public class RunEventTests
 		Assert.Contains("Score reported successfully", output);
 		Assert.Contains("leaderboard YOUR_LEADERBOARD_ID: " + game.Int("bestScore"), output);
 	}
+
+	[Fact]
+	public void ABalloonFinesTheRunsCoinsAndTakesAStar()
+	{
+		using var game = new Game();
+		string output = Play(game, new[] { "isFirstGame", "1" }, Level(13).Concat(new[] { "hold down 0.45", "wait 6.5", "show" }).ToArray());
+		string[] shown = Game.Shown(output);
+		Assert.Contains("Coins: 47", output);
+		Assert.Contains("Coins: 0", shown);
+		Assert.Contains("coinAzaltmaText(Clone): -47", shown);
+		Assert.Contains("image: star2_d", shown);
+	}
 }
