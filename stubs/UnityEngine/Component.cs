@@ -17,8 +17,6 @@ namespace UnityEngine
 		public string tag { get { return gameObjectValue.tag; } set { gameObjectValue.tag = value; } }
 
 		public T GetComponent<T>() where T : class { return gameObjectValue.GetComponent<T>(); }
-
-		public void SendMessage(string methodName, object value = null) { gameObjectValue.SendMessage(methodName, value); }
 	}
 
 	public class Behaviour : Component

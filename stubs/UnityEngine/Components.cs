@@ -35,7 +35,7 @@ namespace UnityEngine
 		public Vector3 center;
 	}
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { Acceleration, VelocityChange }
 
 	[Flags]
 	public enum RigidbodyConstraints
@@ -62,7 +62,7 @@ namespace UnityEngine
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
 			if (isKinematic) return;
-			velocity += mode == ForceMode.VelocityChange || mode == ForceMode.Impulse ? force : force * Time.fixedDeltaTime;
+			velocity += mode == ForceMode.VelocityChange ? force : force * Time.fixedDeltaTime;
 		}
 
 		internal void Step(float dt)

@@ -17,8 +17,6 @@ namespace UnityEngine
 
 		public GameObject(string name) : this(name, true) { }
 
-		public GameObject() : this("New Game Object") { }
-
 		internal GameObject(string name, bool withTransform)
 		{
 			this.name = name;
