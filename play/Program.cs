@@ -131,7 +131,7 @@ public static class Program
 			if (indicator != null) Console.WriteLine(g.name + ": " + indicator.Level + "/" + indicator.maxLevels);
 			AudioSource sound = g.GetComponent<AudioSource>();
 			if (sound != null && sound.isPlaying) Console.WriteLine("sound: " + g.name);
-			if (g.GetComponent<Image>() != null) Console.WriteLine("image: " + g.name + (g.tag == "Player" ? " at " + g.transform.position : ""));
+			if (g.GetComponent<Image>() != null) Console.WriteLine("image: " + g.name + (g.GetComponent<BoxCollider>() != null ? " at " + g.transform.position : ""));
 			if (IsButton(g)) Console.WriteLine("button: " + g.name);
 		}
 		Console.WriteLine("end");

@@ -192,9 +192,9 @@ public class RunEventTests
 		Assert.Contains("healthText: 1", shows[0]);
 		Assert.Contains("bombText: 0", shows[1]);
 		Assert.Contains("posItemAlmaText(Clone): Enemy +1", shows[1]);
-		Assert.DoesNotContain("image: EnemyNewMoving", shows[1]);
+		Assert.DoesNotContain(shows[1], l => l.StartsWith("image: EnemyNewMoving"));
 		Assert.Contains("rocketText: 0", shows[2]);
-		Assert.Contains("image: Rocket(Clone)", shows[2]);
+		Assert.Contains(shows[2], l => l.StartsWith("image: Rocket(Clone) at"));
 		Assert.Contains(shows[3], l => l.StartsWith("progressBarSlow: "));
 		float slow = RunTests.Number(shows[4], "Score") - RunTests.Number(shows[3], "Score");
 		Assert.InRange(slow, 5f, 20f);
