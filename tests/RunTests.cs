@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -258,5 +260,40 @@ public class RunEventTests
 		Assert.Contains("Coins: 0", shown);
 		Assert.Contains("coinAzaltmaText(Clone): -47", shown);
 		Assert.Contains("image: star2_d", shown);
+	}
+}
+
+public class PowerItemTests
+{
+	[Fact]
+	public void AfterTheEasyPartTheSurpriseAndHazardItemsApplyTheirEffects()
+	{
+		using var game = new Game();
+		game.Run();
+		game.SetInt("isFirstGame", 1);
+		game.SetInt("plane10", 1);
+		using var pilot = new Pilot(game);
+		List<string> shown = null;
+		foreach (string c in new[] { "tap playButton" }.Concat(Enumerable.Repeat(new[] { "tap nextPlaneButton", "wait 0.6" }, 9).SelectMany(p => p))
+			.Concat(new[] { "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5", "hold up 0.03" }))
+			shown = pilot.Send(c);
+		var log = new List<List<string>>();
+		while (log.Count < 4000 && !shown.Contains("button: OnSaveMeClick"))
+		{
+			log.Add(shown);
+			if (shown.Contains("button: OnNoClick")) pilot.Send("tap OnNoClick");
+			shown = pilot.Send(shown.Contains("button: OnNoClick") ? "wait 1.5" : Pilot.Steer(shown));
+		}
+		int Stars(List<string> s) => s.Count(l => Regex.IsMatch(l, "^image: star[1-5]$"));
+		int At(string line) => log.FindIndex(s => s.Contains(line));
+		int death = At("negItemAlmaText(Clone): Death");
+		Assert.True(death > 0 && Stars(log[death]) == Stars(log[death - 1]) - 1, "death takes a star");
+		int timed = At("negItemAlmaText(Clone): T. Death");
+		int over = log.FindIndex(timed + 1, s => !s.Any(l => l.StartsWith("deathTimedText: ")));
+		Assert.True(timed > 0 && over - timed > 40 && Stars(log[over]) == Stars(log[timed]) - 1, "timed death takes a star after its countdown");
+		Assert.Contains(log[At("negItemAlmaText(Clone): Up")], l => l.StartsWith("image: UpPicture"));
+		Assert.Contains(log[At("negItemAlmaText(Clone): Down")], l => l.StartsWith("image: DownPicture"));
+		Assert.Contains(log[At("negItemAlmaText(Clone): Snail")], l => l.StartsWith("image: SnailPicture"));
+		Assert.True(At("negItemAlmaText(Clone): Neg. Item") > 0);
 	}
 }
