@@ -1,5 +1,5 @@
 // Plays a run interactively: after each command it reads the show, and steers the plane toward the
-// power items ahead and around the enemies near it, the way a player would.
+// power items ahead and around the enemies near it, the way a player would (or into the enemies).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -41,15 +41,18 @@ public sealed class Pilot : IDisposable
 
 	static string Kind(string line) { return line.Split(' ')[1].Replace("(Clone)", ""); }
 
-	/// <summary>The next move: toward the nearest power item ahead, else level, and away from an enemy close ahead.</summary>
-	public static string Steer(List<string> shown)
+	/// <summary>
+	/// The next move: toward the nearest power item ahead, else level, and away from an enemy close
+	/// ahead; or, to ram, toward the nearest enemy ahead.
+	/// </summary>
+	public static string Steer(List<string> shown, bool ram = false)
 	{
 		string plane = shown.FirstOrDefault(l => l.StartsWith("image: Plane"));
 		if (plane == null) return "wait 0.1";
 		var (px, py) = At(plane);
-		var items = shown.Where(l => l.StartsWith("image: ") && powers.Contains(Kind(l))).Select(At).Where(p => p.x < px + 0.5f && p.x > px - 12f);
-		float target = items.Any() ? items.First().y : 0f;
-		foreach (var (ex, ey) in shown.Where(l => l.StartsWith("image: ") && enemies.Contains(Kind(l)) && l.Contains(" at ")).Select(At))
+		var ahead = shown.Where(l => l.StartsWith("image: ") && l.Contains(" at ") && (ram ? enemies : powers).Contains(Kind(l))).Select(At).Where(p => p.x < px + 0.5f && p.x > px - 12f);
+		float target = ahead.Any() ? ahead.First().y : 0f;
+		foreach (var (ex, ey) in shown.Where(l => !ram && l.StartsWith("image: ") && enemies.Contains(Kind(l)) && l.Contains(" at ")).Select(At))
 			if (ex < px + 1f && ex > px - 5f && Math.Abs(target - ey) < 1.2f) target = ey < 0.5f ? ey + 1.5f : ey - 1.5f;
 		return target - py > 0.35f ? "hold up 0.08" : target - py < -0.35f ? "hold down 0.08" : "wait 0.1";
 	}

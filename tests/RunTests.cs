@@ -296,4 +296,26 @@ public class PowerItemTests
 		Assert.Contains(log[At("negItemAlmaText(Clone): Snail")], l => l.StartsWith("image: SnailPicture"));
 		Assert.True(At("negItemAlmaText(Clone): Neg. Item") > 0);
 	}
+
+	[Fact]
+	public void TheThirdPlayAsksForTheInterstitialWhenItCrashes()
+	{
+		using var game = new Game();
+		game.Run();
+		game.SetInt("isFirstGame", 1);
+		game.SetInt("isFirstHealth", 1);
+		using var pilot = new Pilot(game);
+		List<string> shown = null;
+		foreach (string c in new[] { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5", "key escape", "tap ReloadButon", "wait 0.5",
+			"key escape", "tap ReloadButon", "wait 0.5", "hold up 0.03" })
+			shown = pilot.Send(c);
+		Assert.DoesNotContain("ad: AdMob interstitial", shown);
+		for (int i = 0; i < 2000 && !shown.Contains("button: OnSaveMeClick"); i++)
+		{
+			if (shown.Contains("button: OnNoClick")) pilot.Send("tap OnNoClick");
+			shown = pilot.Send(shown.Contains("button: OnNoClick") ? "wait 1.5" : Pilot.Steer(shown, true));
+		}
+		Assert.Contains("button: OnSaveMeClick", shown);
+		Assert.Contains("ad: AdMob interstitial", shown);
+	}
 }
