@@ -239,13 +239,14 @@ public class RunEventTests
 	}
 
 	[Fact]
-	public void UnansweredSaveMeTimesOutAndASignedInBestIsReported()
+	public void UnansweredSaveMeTimesOutRestartReplaysAndASignedInBestIsReported()
 	{
 		using var game = new Game();
 		game.Run();
 		string output = game.Run(new[] { "tap signInButton" }.Concat(new[] { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5" })
-			.Concat(crash).Concat(new[] { "wait 3.5", "show", "tap OnMenuClick", "wait 0.5", "tap leaderShipButton" }).ToArray());
+			.Concat(crash).Concat(new[] { "wait 3.5", "show", "tap RestartButton", "wait 0.5", "key escape", "tap MenuBack", "wait 0.5", "tap leaderShipButton" }).ToArray());
 		Assert.Contains("button: OnRestartClick", Game.Shown(output));
+		Assert.Matches("scene: gameplay[1-4]\n", output);
 		Assert.Contains("Score reported successfully", output);
 		Assert.Contains("leaderboard YOUR_LEADERBOARD_ID: " + game.Int("bestScore"), output);
 	}
