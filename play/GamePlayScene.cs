@@ -180,7 +180,7 @@ public static partial class Scenes
 			GameObject item = Picture(powers[index], null);
 			item.tag = powers[index];
 			item.AddComponent<PowerMovement>();
-			typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(powerTriggers[index]).Invoke(item, null);
+			Add(item, powerTriggers[index]);
 			item.AddComponent<BoxCollider>();
 			return item;
 		});
@@ -193,7 +193,7 @@ public static partial class Scenes
 			return Engine.Asset(() =>
 			{
 				tk2dTextMesh text = Text(name, null);
-				if (script != null) typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(text.gameObject, null);
+				if (script != null) Add(text.gameObject, script);
 				return text.gameObject;
 			}).GetComponent<tk2dTextMesh>();
 		}

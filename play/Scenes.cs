@@ -101,7 +101,13 @@ public static partial class Scenes
 		GameObject go = o as GameObject ?? ((Component)o).gameObject;
 		if (type == typeof(GameObject)) return go;
 		Component c = (Component)go.GetType().GetMethod("GetComponent").MakeGenericMethod(type).Invoke(go, null);
-		return c ?? (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(go, null);
+		return c ?? Add(go, type);
+	}
+
+	/// <summary>AddComponent for a script type known only at run time.</summary>
+	static Component Add(GameObject go, Type type)
+	{
+		return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(go, null);
 	}
 
 	static AudioSource Sound(string name, GameObject parent)

@@ -57,6 +57,24 @@ public sealed class Pilot : IDisposable
 		return target - py > 0.35f ? "hold up 0.08" : target - py < -0.35f ? "hold down 0.08" : "wait 0.1";
 	}
 
+	/// <summary>
+	/// Types the start commands, then flies (closing the item dialogs) until the save-me dialog or
+	/// the step limit, and returns every show.
+	/// </summary>
+	public List<List<string>> Fly(IEnumerable<string> start, bool ram, int steps)
+	{
+		List<string> shown = null;
+		foreach (string c in start) shown = Send(c);
+		var log = new List<List<string>> { shown };
+		while (log.Count <= steps && !shown.Contains("button: OnSaveMeClick"))
+		{
+			if (shown.Contains("button: OnNoClick")) Send("tap OnNoClick");
+			shown = Send(shown.Contains("button: OnNoClick") ? "wait 1.5" : Steer(shown, ram));
+			log.Add(shown);
+		}
+		return log;
+	}
+
 	public void Dispose()
 	{
 		process.StandardInput.WriteLine("quit");

@@ -274,17 +274,8 @@ public class PowerItemTests
 		game.SetInt("isFirstGame", 1);
 		game.SetInt("plane10", 1);
 		using var pilot = new Pilot(game);
-		List<string> shown = null;
-		foreach (string c in new[] { "tap playButton" }.Concat(Enumerable.Repeat(new[] { "tap nextPlaneButton", "wait 0.6" }, 9).SelectMany(p => p))
-			.Concat(new[] { "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5", "hold up 0.03" }))
-			shown = pilot.Send(c);
-		var log = new List<List<string>>();
-		while (log.Count < 4000 && !shown.Contains("button: OnSaveMeClick"))
-		{
-			log.Add(shown);
-			if (shown.Contains("button: OnNoClick")) pilot.Send("tap OnNoClick");
-			shown = pilot.Send(shown.Contains("button: OnNoClick") ? "wait 1.5" : Pilot.Steer(shown));
-		}
+		List<List<string>> log = pilot.Fly(new[] { "tap playButton" }.Concat(Enumerable.Repeat(new[] { "tap nextPlaneButton", "wait 0.6" }, 9).SelectMany(p => p))
+			.Concat(new[] { "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5", "hold up 0.03" }), false, 4000);
 		int Stars(List<string> s) => s.Count(l => Regex.IsMatch(l, "^image: star[1-5]$"));
 		int At(string line) => log.FindIndex(s => s.Contains(line));
 		int death = At("negItemAlmaText(Clone): Death");
@@ -306,17 +297,10 @@ public class PowerItemTests
 		game.SetInt("isFirstGame", 1);
 		game.SetInt("isFirstHealth", 1);
 		using var pilot = new Pilot(game);
-		List<string> shown = null;
-		foreach (string c in new[] { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5", "key escape", "tap ReloadButon", "wait 0.5",
-			"key escape", "tap ReloadButon", "wait 0.5", "hold up 0.03" })
-			shown = pilot.Send(c);
-		Assert.DoesNotContain("ad: AdMob interstitial", shown);
-		for (int i = 0; i < 2000 && !shown.Contains("button: OnSaveMeClick"); i++)
-		{
-			if (shown.Contains("button: OnNoClick")) pilot.Send("tap OnNoClick");
-			shown = pilot.Send(shown.Contains("button: OnNoClick") ? "wait 1.5" : Pilot.Steer(shown, true));
-		}
-		Assert.Contains("button: OnSaveMeClick", shown);
-		Assert.Contains("ad: AdMob interstitial", shown);
+		List<List<string>> log = pilot.Fly(new[] { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5", "key escape", "tap ReloadButon", "wait 0.5",
+			"key escape", "tap ReloadButon", "wait 0.5", "hold up 0.03" }, true, 2000);
+		Assert.DoesNotContain("ad: AdMob interstitial", log[0]);
+		Assert.Contains("button: OnSaveMeClick", log[^1]);
+		Assert.Contains("ad: AdMob interstitial", log[^1]);
 	}
 }
