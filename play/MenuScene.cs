@@ -231,7 +231,7 @@ public static partial class Scenes
 		Obj("LoadingDialog", root, false);
 	}
 
-	/// <summary>A plane prefab: Player, PlayerMovement and a Rigidbody without gravity, with the children Player names.</summary>
+	/// <summary>A plane prefab: Player, PlayerMovement and a Rigidbody without gravity, with its own children that Player names.</summary>
 	static GameObject Plane(int number, bool inGame)
 	{
 		return Engine.Asset(() =>
@@ -245,7 +245,7 @@ public static partial class Scenes
 			body.constraints = RigidbodyConstraints.FreezeRotation | RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ;
 			player.fire = Obj("fire", plane).AddComponent<CFX_AutoDestructShuriken>();
 			player.magneticCollider = Obj("magneticCollider", plane, false);
-			Fill(player, n => plane);
+			Fill(player, n => { named.Remove(n); return plane; });
 			player.shieldImage.SetActive(false);
 			player.magnetImage.SetActive(false);
 			player.afterHealthDecrease.SetActive(false);

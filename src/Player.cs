@@ -81,6 +81,7 @@ public class Player : MonoBehaviour {
 	{
 		// First check after 0.05 s, then every 0.3 s. It stops only when stopCheck has cleared
 		// checkStarted.
+		checkStarted = true;
 		InvokeRepeating("CheckForPlayerCoin",0.05f,0.3f);
 	}
 	internal void stopCheck()

@@ -132,9 +132,6 @@ public class tk2dUIExtDemoWindowCompleted : tk2dUIExtNavigationElement
             }
             this.isHighScore = true;
         }
-        // Coins from the run are added to the store wallet every time this window starts, whether
-        // or not a best was set.
-        Soomla.Store.StoreInventory.GiveItem("currency_coin", this.totalCoin);
         // Read after the possible write, so it shows the new best when one was just set.
         this.bestScoreText.text = PlayerPrefs.GetInt("bestScore", 0).ToString();
         this.bestSurvival = PlayerPrefs.GetFloat("bestSurvival", 0f);

@@ -60,8 +60,8 @@ public class tk2dUIExtDemoWindowGame : tk2dUIExtNavigationElement
             this.progressBarSlow.gameObject.SetActive(true);
         }
         this.checkStarted = true;
-        // Polls at the current frame's delta time; calling this again while polling adds another
-        // repeating invoke.
+        // Polls at the current frame's delta time; one repeating invoke drains all active bars.
+        base.CancelInvoke("CheckForProgress");
         base.InvokeRepeating("CheckForProgress", 0f, Time.deltaTime);
     }
 

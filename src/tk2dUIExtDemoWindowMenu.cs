@@ -611,7 +611,7 @@ public class tk2dUIExtDemoWindowMenu : tk2dUIExtNavigationElement
 		// menu from plane select, and goes back to plane select from scene select.
 		if(Input.GetKeyDown(KeyCode.Escape) && GameManager.isButtonReady)
 		{
-			if(GameManager.giristeMi){
+			if(GameManager.giristeMi && !GameManager.isStoreMu && !GameManager.isSettingsMi && !GameManager.isAchievementMi){
 				ExitButtonClicked();
 			}	
 			

@@ -121,9 +121,12 @@ public class MenuTests
 		using var game = new Game();
 		game.Run();
 		game.SetInt("bestScore", 1234);
-		string output = game.Run("tap HelpButton", "show", "key escape", "tap AchievementButton", "show", "key escape", "tap AboutButton",
+		string output = game.Run("tap StoreButton", "wait 1", "key escape", "wait 1", "show", "tap HelpButton", "show", "key escape", "tap AchievementButton", "show", "key escape", "tap AboutButton",
 			"tap MailToClick", "key escape", "tap GamesButton", "tap Bubbleclick", "tap OnCloseClick", "key escape", "show");
-		string[] help = Game.Shown(output.Substring(0, output.IndexOf("end") + 3));
+		string[][] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Game.Shown(b + "end")).ToArray();
+		Assert.Contains("button: StoreButton", shows[0]);
+		Assert.DoesNotContain(shows[0], l => l.StartsWith("MainMenu_DialogQuit"));
+		string[] help = shows[1];
 		Assert.Contains("helpMenuTextItemBaslik0: Power-up Items", help);
 		Assert.DoesNotContain(help, l => l.StartsWith("helpMenuTextEnemyList"));
 		Assert.Contains("AchievementsMenu_ScoreScore: 1234", output);

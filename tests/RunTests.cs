@@ -101,15 +101,28 @@ public class RunEventTests
 	public void TheMagnetPullsCoinsInAndTalliesThem()
 	{
 		using var game = new Game();
-		string[] magnet = { "isFirstGame", "1", "scene1_item2", "1", "scene1_item3", "1", "magnetSayisi", "1" };
-		string output = Play(game, magnet, "hold up 0.4", "wait 0.2", "tap magnetButton", "show", "wait 2.5", "show");
-		Assert.Contains("image: magnetImage", output);
-		Assert.Contains("magnetText: 0", output);
-		Assert.True(RunTests.Number(Game.Shown(output), "Coins") >= 3, output);
+		string[] magnet = { "isFirstGame", "1", "scene1_item2", "1", "scene1_item3", "1", "magnetSayisi", "1", "SheildSayisi", "1", "isFirstShield", "1" };
+		string output = Play(game, magnet, "hold up 0.4", "wait 0.2", "tap magnetButton", "wait 1", "tap shieldButton", "wait 1.5", "show", "wait 4.5", "show");
+		string[][] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Game.Shown(b + "end")).ToArray();
+		Assert.Contains("image: magnetImage", shows[0]);
+		Assert.Contains("magnetText: 0", shows[0]);
+		Assert.True(RunTests.Number(shows[0], "Coins") >= 3, output);
 		Assert.Contains("coinSaydirmaText(Clone): +", output);
+		// Each timed item keeps its own 9 s: 7 s after the magnet both bars still run.
+		Assert.InRange(RunTests.Number(shows[1], "progressBarEnergy"), 0.1f, 0.3f);
+		Assert.InRange(RunTests.Number(shows[1], "progressBarShield"), 0.2f, 0.4f);
 		using var without = new Game();
 		output = Play(without, magnet.Take(6).ToArray(), "hold up 0.4", "wait 0.2", "tap magnetButton", "wait 2.5", "show");
 		Assert.Contains("Coins: 0", output);
+		// Plane 2 carries two magnets; the second one tallies the coins it pulls too, leaving none on the plane.
+		using var twice = new Game();
+		twice.Run();
+		foreach (string key in new[] { "isFirstGame", "scene1_item2", "scene1_item3", "plane2" }) twice.SetInt(key, 1);
+		twice.SetInt("magnetSayisi", 2);
+		string[] last = Game.Shown(twice.Run(new[] { "tap playButton", "tap nextPlaneButton", "wait 0.6", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5",
+			"hold up 0.03", "tap magnetButton" }.Concat(Level(6)).Append("tap magnetButton").Concat(Level(6)).ToArray()));
+		string plane = last.First(l => l.StartsWith("image: Plane2")).Split(" at ")[1];
+		Assert.DoesNotContain(last, l => l.StartsWith("image: Coin at " + plane));
 	}
 
 	[Fact]
@@ -290,17 +303,26 @@ public class PowerItemTests
 	}
 
 	[Fact]
-	public void TheThirdPlayAsksForTheInterstitialWhenItCrashes()
+	public void TheThirdPlayAsksForTheInterstitialWhenItCrashesAndTheTallyPaysTheCoinsOnce()
 	{
 		using var game = new Game();
 		game.Run();
 		game.SetInt("isFirstGame", 1);
 		game.SetInt("isFirstHealth", 1);
-		using var pilot = new Pilot(game);
-		List<List<string>> log = pilot.Fly(new[] { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5", "key escape", "tap ReloadButon", "wait 0.5",
-			"key escape", "tap ReloadButon", "wait 0.5", "hold up 0.03" }, true, 2000);
-		Assert.DoesNotContain("ad: AdMob interstitial", log[0]);
-		Assert.Contains("button: OnSaveMeClick", log[^1]);
-		Assert.Contains("ad: AdMob interstitial", log[^1]);
+		int coins;
+		using (var pilot = new Pilot(game))
+		{
+			List<List<string>> log = pilot.Fly(new[] { "tap playButton", "tap nextMenuButton", "tap nextMenuButtonScene", "wait 0.5", "key escape", "tap ReloadButon", "wait 0.5",
+				"key escape", "tap ReloadButon", "wait 0.5", "hold up 0.03" }, true, 2000);
+			Assert.DoesNotContain("ad: AdMob interstitial", log[0]);
+			Assert.Contains("button: OnSaveMeClick", log[^1]);
+			Assert.Contains("ad: AdMob interstitial", log[^1]);
+			pilot.Send("tap OnSaveMeClick");
+			pilot.Send("tap OnNoClick");
+			coins = (int)RunTests.Number(pilot.Send("wait 4").ToArray(), "coinCount");
+		}
+		// The tally pays the run's coins into the wallet once.
+		Assert.True(coins > 0);
+		Assert.Equal(coins, game.Coins);
 	}
 }
