@@ -14,12 +14,12 @@ public static partial class Scenes
 		named.Clear();
 		GameObject camera = Obj("Main Camera", null, true, "MainCamera");
 		camera.AddComponent<Camera>();
-		GameObject detector = Obj("Layer Object Detector", camera);
+		GameObject environment = Obj("Environment Camera");
+		environment.AddComponent<Camera>();
+		GameObject detector = Obj("Layer Object Detector", environment);
 		detector.transform.localPosition = new Vector3(12f, 0f, 10f);
 		detector.AddComponent<BoxCollider>().size = new Vector3(1f, 20f, 1f);
 		detector.AddComponent<Rigidbody>().isKinematic = true;
-		GameObject environment = Obj("Environment Camera");
-		environment.AddComponent<Camera>();
 		Obj("CameraFollow").AddComponent<CameraFollow>().environmentCamera = environment;
 
 		GameObject managers = Obj("GameManager");

@@ -16,6 +16,7 @@ public static partial class Scenes
 		SoundEffectManager sounds = managers.AddComponent<SoundEffectManager>();
 		Fill(sounds, n => managers);
 		managers.AddComponent<FirstGame>();
+		managers.AddComponent<GameVariables>();
 		managers.AddComponent<ReklamMenu>();
 		managers.AddComponent<tk2dUIExtNavigationManager>();
 		Obj("Sun").AddComponent<RotationScript>().rotate = true;
@@ -128,7 +129,7 @@ public static partial class Scenes
 			bool duration = name.EndsWith("Duration");
 			panel.costs = new int[duration ? 5 : 10];
 			for (int i = 0; i < panel.costs.Length; i++) panel.costs[i] = (duration ? 5000 : 1000) * (i + 1);
-			panel.levelIndicator = Obj(name + "Level", panelObject).AddComponent<tk2dUIExtIndicator>();
+			if (duration) panel.levelIndicator = Obj(name + "Level", panelObject).AddComponent<tk2dUIExtIndicator>();
 			panel.labelMaxed = Picture(name + "Maxed", panelObject, false);
 			panel.labelLocked = Picture(name + "Locked", panelObject, false);
 			panel.labelCost = Btn("Buy" + name, panelObject, store, "increase" + name, false).AddComponent<tk2dUIExtStatusBar>();
@@ -208,7 +209,7 @@ public static partial class Scenes
 	{
 		Dialog<tk2dUIExtDemoDialogAbout>("DialogAbout", root, "OnFacebookClick", "OnTwitterClick", "OnGooglePlusClick", "YoutubeClick", "StarClick", "MailToClick", "OnCloseClick");
 		Dialog<tk2dUIExtDemoDialogGame>("DialogGames", root, "SpaceClick", "Bubbleclick", "OnCloseClick");
-		Dialog<tk2dUIExtDemoDialogNotEnoughCoin>("DialogQuit", root, "OnYesClick", "OnNoClick");
+		Dialog<tk2dUIExtDemoDialogQuit>("DialogQuit", root, "OnYesClick", "OnNoClick");
 		Dialog<tk2dUIExtDemoDialogNotEnoughCoin>("DialogNotEnoughCoin", root, "OnYesClick", "OnNoClick");
 		foreach (string success in new[] { "Plane", "Scene", "ItemScene" })
 			Dialog<tk2dUIExtDemoDialogNotEnoughCoin>("DialogSuccesfulUnlock" + success, root, "OnNoClick");

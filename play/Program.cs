@@ -1,6 +1,7 @@
 // The start program: does what Unity's player does for this game. It registers the scenes, runs
 // the frame loop and turns the commands typed on standard input into taps, keys and swipes.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -31,10 +32,15 @@ public static class Program
 
 	static int Seconds(string s) { return (int)Math.Round(float.Parse(s, CultureInfo.InvariantCulture) / Time.frameTime); }
 
-	static GameObject Visible(string name)
+	/// <summary>The buttons a tap reaches: while a dialog is on screen, only that dialog's.</summary>
+	static IEnumerable<GameObject> Buttons()
 	{
-		return Engine.SceneObjects().Where(g => g.name == name && g.activeInHierarchy).LastOrDefault();
+		GameObject[] shown = Engine.SceneObjects().Where(g => g.activeInHierarchy).ToArray();
+		Transform[] dialogs = shown.Where(g => g.GetComponent<tk2dUIExtNavigationElement>()?.GetType().Name.StartsWith("tk2dUIExtDemoDialog") == true).Select(g => g.transform).ToArray();
+		return shown.Where(g => IsButton(g) && (dialogs.Length == 0 || dialogs.Any(d => Under(g.transform, d))));
 	}
+
+	static bool Under(Transform t, Transform root) { return t != null && (t == root || Under(t.parent, root)); }
 
 	static bool Run(string[] c)
 	{
@@ -47,7 +53,7 @@ public static class Program
 				Frames(Seconds(c[1]));
 				break;
 			case "tap":
-				GameObject button = Visible(string.Join(" ", c.Skip(1)));
+				GameObject button = Buttons().LastOrDefault(g => g.name == string.Join(" ", c.Skip(1)));
 				if (button == null) { Console.WriteLine("no button: " + string.Join(" ", c.Skip(1))); break; }
 				Press(button);
 				Frames(1);
@@ -85,7 +91,7 @@ public static class Program
 				Show();
 				break;
 			case "buttons":
-				foreach (GameObject g in Engine.SceneObjects().Where(g => g.activeInHierarchy && IsButton(g))) Console.WriteLine("button: " + g.name);
+				foreach (GameObject g in Buttons()) Console.WriteLine("button: " + g.name);
 				break;
 			default:
 				Console.WriteLine("unknown command: " + c[0]);

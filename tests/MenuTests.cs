@@ -28,7 +28,7 @@ public class MenuTests
 		game.Run();
 		game.SetInt("soomla_balance_currency_coin", 25000);
 		string output = game.Run("tap playButton", "show", "swipe right", "wait 1", "show", "tap unlockButton", "tap OnNoClick",
-			"tap unlockButton", "tap OnYesClick", "tap nextPlaneButton", "wait 1", "tap unlockButton", "show");
+			"tap unlockButton", "tap OnYesClick", "tap OnNoClick", "tap nextPlaneButton", "wait 1", "tap unlockButton", "show");
 		string[] first = Game.Shown(output.Substring(0, output.IndexOf("end") + 3));
 		Assert.Contains("planeCapacity: 1/10", first);
 		Assert.Contains("totalCoinText: 25000", first);
@@ -94,6 +94,9 @@ public class MenuTests
 		Assert.Contains("billing: coin_10000 not paid", output);
 		Assert.Equal(20000 - 5000 - 1000 + 250, game.Coins);
 		Assert.Contains("button: StoreButton", Game.Shown(output));
+		// On the next start the store adds to the stored duration.
+		game.Run("tap StoreButton", "tap BuyMagnetDuration");
+		Assert.Equal(13f, float.Parse(System.IO.File.ReadAllLines(game.Prefs).First(l => l.StartsWith("magnetBaseDuration ")).Split(' ')[2]));
 	}
 
 	[Fact]
@@ -122,7 +125,8 @@ public class MenuTests
 		game.Run();
 		game.SetInt("bestScore", 1234);
 		string output = game.Run("tap StoreButton", "wait 1", "key escape", "wait 1", "show", "tap HelpButton", "show", "key escape", "tap AchievementButton", "show", "key escape", "tap AboutButton",
-			"tap MailToClick", "key escape", "tap GamesButton", "tap Bubbleclick", "tap OnCloseClick", "key escape", "show");
+			"tap MailToClick", "key escape", "tap GamesButton", "tap Bubbleclick", "tap OnCloseClick", "key escape", "show", "tap OnNoClick", "tap AboutButton",
+			"tap MailToClick", "key escape", "key escape", "tap OnYesClick", "show");
 		string[][] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Game.Shown(b + "end")).ToArray();
 		Assert.Contains("button: StoreButton", shows[0]);
 		Assert.DoesNotContain(shows[0], l => l.StartsWith("MainMenu_DialogQuit"));
@@ -132,7 +136,11 @@ public class MenuTests
 		Assert.Contains("AchievementsMenu_ScoreScore: 1234", output);
 		Assert.Contains("open: mailto:support@mail.example", output);
 		Assert.Contains("open: https://play.google.com/store/apps/details?id=com.example.gamethree", output);
-		Assert.Contains("MainMenu_DialogQuit: Do you really want to quit?", Game.Shown(output));
+		Assert.Contains("MainMenu_DialogQuit: Do you really want to quit?", shows[^1]);
+		// No closes the quit dialog and the menu goes on; Yes ends the program before the last show.
+		string after = output.Substring(output.LastIndexOf("end\n"));
+		Assert.Contains("open: mailto:support@mail.example", after);
+		Assert.DoesNotContain("scene: ", after);
 	}
 
 	[Fact]

@@ -18,6 +18,7 @@ namespace UnityEngine
 		internal static bool buildingAsset;
 		internal static int loadedLevel;
 		internal static int pendingLevel = -1;
+		internal static bool quitting;
 		static bool loading, cloning;
 		static float fixedTime;
 		static readonly List<GameObject> objects = new List<GameObject>();
@@ -307,6 +308,7 @@ namespace UnityEngine
 			routines.RemoveAll(r => !r.owner);
 			Input.keysDown.Clear();
 			PlayerPrefs.Save();
+			if (quitting) Environment.Exit(0);
 			if (pendingLevel >= 0)
 			{
 				int level = pendingLevel;

@@ -91,6 +91,9 @@ namespace UnityEngine
 		public static void LoadLevel(string name) { Engine.pendingLevel = Engine.SceneIndex(name); }
 
 		public static void OpenURL(string url) { Console.WriteLine("open: " + url); }
+
+		/// <summary>Ends the program after this frame, prefs saved.</summary>
+		public static void Quit() { Engine.quitting = true; }
 	}
 
 	public sealed class WWW
