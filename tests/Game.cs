@@ -40,6 +40,12 @@ public sealed class Game : IDisposable
 		return lines[start..end];
 	}
 
+	/// <summary>The lines of each show in the output, in order.</summary>
+	public static string[][] Shows(string output)
+	{
+		return output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Shown(b + "end")).ToArray();
+	}
+
 	/// <summary>The stored int of a key, or null when the prefs file holds none.</summary>
 	public int? Int(string key)
 	{

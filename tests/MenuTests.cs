@@ -29,7 +29,7 @@ public class MenuTests
 		game.SetInt("soomla_balance_currency_coin", 25000);
 		string output = game.Run("tap playButton", "show", "swipe right", "wait 1", "show", "tap unlockButton", "tap OnNoClick",
 			"tap unlockButton", "tap OnYesClick", "tap OnNoClick", "tap nextPlaneButton", "wait 1", "tap unlockButton", "show");
-		string[] first = Game.Shown(output.Substring(0, output.IndexOf("end") + 3));
+		string[] first = Game.Shows(output)[0];
 		Assert.Contains("planeCapacity: 1/10", first);
 		Assert.Contains("totalCoinText: 25000", first);
 		Assert.Contains("image: healtStar2", first);
@@ -62,7 +62,7 @@ public class MenuTests
 		game.SetInt("soomla_balance_currency_coin", 125000);
 		string output = game.Run("tap playButton", "tap nextMenuButton", "tap nextSceneButton", "show", "tap unlockButtonScene", "tap OnYesClick",
 			"tap OnNoClick", "show", "tap UnlockButtonItem3", "tap OnYesClick", "tap OnNoClick", "show", "tap nextMenuButtonScene", "wait 0.5");
-		string[] locked = Game.Shown(output.Substring(0, output.IndexOf("end") + 3));
+		string[] locked = Game.Shows(output)[0];
 		Assert.Contains("sceneCost: 100000", locked);
 		Assert.DoesNotContain("button: UnlockButtonItem3", locked);
 		Assert.Equal(1, game.Int("scene2"));
@@ -82,7 +82,7 @@ public class MenuTests
 		game.SetInt("scene1_item3", 1);
 		string output = game.Run("tap StoreButton", "show", "tap BuyMagnetDuration", "tap BuyMagnetCount", "tap BuyShieldCount", "show",
 			"tap StoreFreeCoinButton", "tap CoinsTab", "tap purchaseCoinSmall", "tap StoreBackButton", "show");
-		string[] store = Game.Shown(output.Substring(0, output.IndexOf("end") + 3));
+		string[] store = Game.Shows(output)[0];
 		Assert.Contains("BuyMagnetDuration: 5000", store);
 		Assert.Contains("image: ShieldCountLocked", store);
 		string[] bought = Game.Shown(output.Substring(0, output.LastIndexOf("scene: menu")));
@@ -104,7 +104,7 @@ public class MenuTests
 	{
 		using var game = new Game();
 		string output = game.Run("tap SettingsButton", "tap musicClick", "tap soundClick", "tap controlClick", "tap languageClick", "show", "tap SettingsBackButton", "show");
-		string[] settings = Game.Shown(output.Substring(0, output.IndexOf("end") + 3));
+		string[] settings = Game.Shows(output)[0];
 		Assert.Contains("image: musicOff", settings);
 		Assert.Contains("image: tapButton", settings);
 		Assert.Contains("SettingsMenu: Ayarlar", settings);
@@ -127,7 +127,7 @@ public class MenuTests
 		string output = game.Run("tap StoreButton", "wait 1", "key escape", "wait 1", "show", "tap HelpButton", "show", "key escape", "tap AchievementButton", "show", "key escape", "tap AboutButton",
 			"tap MailToClick", "key escape", "tap GamesButton", "tap Bubbleclick", "tap OnCloseClick", "key escape", "show", "tap OnNoClick", "tap AboutButton",
 			"tap MailToClick", "key escape", "key escape", "tap OnYesClick", "show");
-		string[][] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Game.Shown(b + "end")).ToArray();
+		string[][] shows = Game.Shows(output);
 		Assert.Contains("button: StoreButton", shows[0]);
 		Assert.DoesNotContain(shows[0], l => l.StartsWith("MainMenu_DialogQuit"));
 		string[] help = shows[1];
@@ -148,11 +148,11 @@ public class MenuTests
 	{
 		using var game = new Game();
 		string output = game.Run("tap HelpButton", "tap HelpTabRules", "show", "tap HelpTabScore", "show");
-		Assert.Contains("helpMenuTextRulesList6: > You can’t activate Turbo and Shield item simultaneously. You have to wait until the duration time of the firstly activated one passes.", Game.Shown(output.Substring(0, output.IndexOf("end") + 3)));
+		Assert.Contains("helpMenuTextRulesList6: > You can’t activate Turbo and Shield item simultaneously. You have to wait until the duration time of the firstly activated one passes.", Game.Shows(output)[0]);
 		Assert.Contains(Game.Shown(output), l => l.StartsWith("helpMenuTextScoreList6: > Number of to-be-avoided"));
 		game.SetInt("selectedLanguage", 1);
 		output = game.Run("tap HelpButton", "tap HelpTabRules", "show", "tap HelpTabScore", "show");
-		Assert.Contains(Game.Shown(output.Substring(0, output.IndexOf("end") + 3)), l => l.StartsWith("helpMenuTextRulesList6: > Turbo ve Kalkan"));
+		Assert.Contains(Game.Shows(output)[0], l => l.StartsWith("helpMenuTextRulesList6: > Turbo ve Kalkan"));
 		Assert.Contains(Game.Shown(output), l => l.StartsWith("helpMenuTextScoreList6: > Oyunda ilerlerken"));
 	}
 

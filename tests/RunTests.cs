@@ -17,11 +17,6 @@ public class RunTests
 		return game.Run(toRun.Concat(commands).ToArray());
 	}
 
-	static string[] Shows(string output)
-	{
-		return output.Split("end\n").Where(s => s.Contains("scene: ")).ToArray();
-	}
-
 	internal static float Number(string[] shown, string name)
 	{
 		return float.Parse(shown.First(l => l.StartsWith(name + ": ")).Substring(name.Length + 2), System.Globalization.CultureInfo.InvariantCulture);
@@ -39,7 +34,7 @@ public class RunTests
 		using var game = new Game();
 		string output = Play(game, new[] { "HealthSayisi", "5", "scene1_item2", "1", "SheildSayisi", "0", "isFirstGame", "1" },
 			"show", "wait 1", "show", "hold up 0.1", "wait 3", "show");
-		string[] before = Game.Shown(Shows(output)[0] + "end");
+		string[] before = Game.Shows(output)[0];
 		Assert.Contains("healthText: 1", before);
 		Assert.Contains("shieldText: 0", before);
 		Assert.DoesNotContain("button: magnetButton", before);
@@ -47,7 +42,7 @@ public class RunTests
 		Assert.DoesNotContain("image: star3", before);
 		Assert.Contains("UseControllerToPlay: USE BUTTONS TO PLAY", before);
 		Assert.Equal(4, game.Int("HealthSayisi"));
-		Assert.Equal(0f, Number(Game.Shown(Shows(output)[1] + "end"), "Score"));
+		Assert.Equal(0f, Number(Game.Shows(output)[1], "Score"));
 		string[] flying = Game.Shown(output);
 		Assert.True(Number(flying, "Score") > 10f);
 		Assert.DoesNotContain("UseControllerToPlay: USE BUTTONS TO PLAY", flying);
@@ -59,17 +54,17 @@ public class RunTests
 	{
 		using var game = new Game();
 		string output = Play(game, new[] { "controlSetting", "0", "isFirstGame", "1" }, "show", "touch", "wait 0.5", "show", "release", "wait 1", "show");
-		string[] shows = Shows(output);
-		Assert.Contains("TapThisZoneToPlay: TAP THIS ZONE TO PLAY", Game.Shown(shows[0] + "end"));
-		float start = PlaneY(Game.Shown(shows[0] + "end")), up = PlaneY(Game.Shown(shows[1] + "end")), down = PlaneY(Game.Shown(output));
+		string[][] shows = Game.Shows(output);
+		Assert.Contains("TapThisZoneToPlay: TAP THIS ZONE TO PLAY", shows[0]);
+		float start = PlaneY(shows[0]), up = PlaneY(shows[1]), down = PlaneY(Game.Shown(output));
 		// At most the plane's 4 a second, plus what its tilt adds to the forward 4 (up to 24 degrees).
 		Assert.True(up > start + 0.5f && up < start + 0.5f * 5.7f, "climbs " + up);
 		Assert.True(down < up, "sinks " + down);
 
 		using var buttons = new Game();
 		output = Play(buttons, new[] { "isFirstGame", "1" }, "hold up 1", "show", "wait 1", "show", "hold down 2", "show");
-		shows = Shows(output);
-		float top = PlaneY(Game.Shown(shows[0] + "end")), drift = PlaneY(Game.Shown(shows[1] + "end")), low = PlaneY(Game.Shown(output));
+		shows = Game.Shows(output);
+		float top = PlaneY(shows[0]), drift = PlaneY(shows[1]), low = PlaneY(Game.Shown(output));
 		Assert.True(top > 1f && top <= 5.7f, "climb within the plane's speed " + top);
 		Assert.InRange(drift - top, 0f, 0.5f);
 		Assert.True(low < top - 3f && low >= top - 2f * 5.7f, "sinks within the plane's speed " + low);
@@ -103,7 +98,7 @@ public class RunEventTests
 		using var game = new Game();
 		string[] magnet = { "isFirstGame", "1", "scene1_item2", "1", "scene1_item3", "1", "magnetSayisi", "1", "SheildSayisi", "1", "isFirstShield", "1" };
 		string output = Play(game, magnet, "hold up 0.4", "wait 0.2", "tap magnetButton", "wait 1", "tap shieldButton", "wait 1.5", "show", "wait 4.5", "show");
-		string[][] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Game.Shown(b + "end")).ToArray();
+		string[][] shows = Game.Shows(output);
 		Assert.Contains("image: magnetImage", shows[0]);
 		Assert.Contains("magnetText: 0", shows[0]);
 		Assert.True(RunTests.Number(shows[0], "Coins") >= 3, output);
@@ -130,8 +125,8 @@ public class RunEventTests
 	{
 		using var game = new Game();
 		string output = Play(game, new[] { "isFirstGame", "1" }, Level(27).Concat(new[] { "wait 1", "show", "tap OnNoClick", "wait 0.6", "show", "wait 1.5", "show" }).ToArray());
-		string[] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).ToArray();
-		string[] dialog = Game.Shown(shows[^3] + "end"), countdown = Game.Shown(shows[^2] + "end"), resumed = Game.Shown(output);
+		string[][] shows = Game.Shows(output);
+		string[] dialog = shows[^3], countdown = shows[^2], resumed = Game.Shown(output);
 		Assert.Contains("menuFirstItemText: Health: This item increases the health of your plane by 1 bar if it is not full", dialog);
 		Assert.Contains("healthText: 1", dialog);
 		Assert.Equal(RunTests.Number(dialog, "Score"), RunTests.Number(countdown, "Score"));
@@ -162,7 +157,7 @@ public class RunEventTests
 	{
 		using var game = new Game();
 		string output = Play(game, new[] { "soomla_balance_currency_coin", "12000" }, crash.Append("show").Append( "tap OnSaveMeClick").Append("wait 0.5").Append("show").ToArray());
-		string[] saveMe = Game.Shown(output.Substring(0, output.IndexOf("end\n") + 4));
+		string[] saveMe = Game.Shows(output)[0];
 		Assert.Contains("saveMeCost: 5000", saveMe);
 		Assert.Contains("yourCoinTotal: 12000", saveMe);
 		Assert.Equal(7000, game.Coins);
@@ -203,7 +198,7 @@ public class RunEventTests
 		using var game = new Game();
 		string output = Play(game, AllItems(), "hold up 0.05", "tap healthButton", "show", "wait 8.5", "tap bombButton", "show", "wait 0.5", "tap rocketButton", "show",
 			"wait 1", "tap slowTimeButton", "wait 1", "show", "wait 9", "show", "tap turboButton", "wait 1", "show", "wait 9", "show");
-		string[][] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Game.Shown(b + "end")).ToArray();
+		string[][] shows = Game.Shows(output);
 		Assert.Contains("healthText: 1", shows[0]);
 		Assert.Contains("bombText: 0", shows[1]);
 		Assert.Contains("posItemAlmaText(Clone): Enemy +1", shows[1]);
@@ -228,7 +223,7 @@ public class RunEventTests
 		using var game = new Game();
 		string output = Play(game, new[] { "isFirstGame", "1", "HealthSayisi", "3" }, "hold up 0.05", "wait 1", "key escape", "show", "wait 1", "show",
 			"tap settingsPressed", "tap controlClick", "tap OnNoClick", "tap ResumePlay", "wait 0.6", "show", "wait 2", "show", "key escape", "tap MenuBack", "wait 0.5");
-		string[][] shows = output.Split("end\n").Where(b => b.Contains("scene: ")).Select(b => Game.Shown(b + "end")).ToArray();
+		string[][] shows = Game.Shows(output);
 		Assert.Contains("button: ResumePlay", shows[0]);
 		Assert.Equal(RunTests.Number(shows[0], "Score"), RunTests.Number(shows[1], "Score"));
 		Assert.Contains("geriSayimText: 2", shows[2]);
