@@ -53,8 +53,9 @@ public static class Program
 				Frames(Seconds(c[1]));
 				break;
 			case "tap":
-				GameObject button = Buttons().LastOrDefault(g => g.name == string.Join(" ", c.Skip(1)));
-				if (button == null) { Console.WriteLine("no button: " + string.Join(" ", c.Skip(1))); break; }
+				string name = string.Join(" ", c.Skip(1));
+				GameObject button = Buttons().LastOrDefault(g => g.name == name);
+				if (button == null) { Console.WriteLine("no button: " + name); break; }
 				Press(button);
 				Frames(1);
 				break;
