@@ -20,8 +20,8 @@ public class FreeCoinScript : MonoBehaviour {
 			int noCoinsToAdd;
 
 			noCoinsToAdd=250;
-			// 250 coins are granted as soon as the ad starts, in every branch, even if the ad is
-			// skipped or fails.
+			// 250 coins are granted as soon as a video starts, even if it is skipped; the
+			// interstitial fallback grants none.
 			Soomla.Store.StoreInventory.GiveItem("currency_coin",noCoinsToAdd);
 			int currentCoin=Soomla.Store.StoreInventory.GetItemBalance("currency_coin");
 			totalCoinText.text=currentCoin.ToString();
@@ -43,10 +43,6 @@ public class FreeCoinScript : MonoBehaviour {
 			SoundEffectManager.instance.kasaZiliSoundPlay();
 			
 			AdMob.displayInterstital ();
-			int noCoinsToAdd;
-
-			noCoinsToAdd=250;
-			Soomla.Store.StoreInventory.GiveItem("currency_coin",noCoinsToAdd);
 			int currentCoin=Soomla.Store.StoreInventory.GetItemBalance("currency_coin");
 			totalCoinText.text=currentCoin.ToString();
 		}

@@ -386,8 +386,8 @@ public class GamePlayGUI : MonoBehaviour
         SoundFxManager.instance.healthActivePlay();
         if (GameManager.currentHealth == 1)
         {
-            star2.SetActive(true);
-            star2_d.SetActive(false);
+            star1.SetActive(true);
+            star1_d.SetActive(false);
         }
         if (GameManager.currentHealth == 2)
         {

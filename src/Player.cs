@@ -98,8 +98,9 @@ public class Player : MonoBehaviour {
 		{
 			
 			coinCount = 0;
-			foreach (Transform child in myTransform)
+			for (int i = myTransform.childCount - 1; i >= 0; i--)
 			{
+				Transform child = myTransform.GetChild(i);
 				
 				if(child.tag == "Coin" && child.gameObject)
 				{

@@ -23,6 +23,6 @@ public class PlayerPervane : MonoBehaviour {
 		
 		// Spins about local X at 700 degrees per second, and stops once the run leaves Start and
 		// Playing.
-		myTransform.Rotate(700 * Time.smoothDeltaTime,0,0,Space.Self);
+		myTransform.Rotate(700 * Time.deltaTime,0,0,Space.Self);
 	}
 } 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -18,7 +19,7 @@ public class PlayerTriggerScript : MonoBehaviour {
 	Transform playerTransform, pervaneTransform, pervaneBasTransform;
 	Vector3 posItem, posShake, posScale3, posCoin;
 	Vector3 direction;
-	GameObject kickedObject;
+	Queue<GameObject> kickedObject = new Queue<GameObject>();
 	void Awake(){
 		// Last one awakened wins; other scripts reach this component through this static field.
 		instance = this;
@@ -253,15 +254,16 @@ public class PlayerTriggerScript : MonoBehaviour {
 		direction.x = -strength;
 		direction.y = playerScript.myRigidBody.velocity.y+angle;
 		iTween.MoveBy (other.gameObject, direction.normalized * strength * 3, 3f);
-		kickedObject = other.gameObject;
-		// The enemy is hidden after 1.2 seconds, before the 3-second move ends. Only the latest
-		// kicked object is kept, so a second kick within 1.2 seconds hides only that one, twice.
+		kickedObject.Enqueue (other.gameObject);
+		// The enemy is hidden after 1.2 seconds, before the 3-second move ends. Each call hides
+		// the oldest kicked object still waiting, so two kicks within 1.2 seconds hide both.
 		Invoke ("setActiveFalse", 1.2f);
 	}
 
 	void setActiveFalse(){
-		if (kickedObject) {
-			kickedObject.SetActive (false);
+		GameObject kicked = kickedObject.Dequeue ();
+		if (kicked) {
+			kicked.SetActive (false);
 		}
 	}
 }

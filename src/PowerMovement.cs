@@ -31,10 +31,7 @@ public class PowerMovement : MonoBehaviour {
 	{
 		if(GameManager.gameState!= GameManager.GameState.Playing)
 		{
-			// Zeroing the vertical speed also loses its sign, so after leaving the Playing state
-			// the object starts moving upward again.
 			horSpeed=0;
-			verSpeed=0;
 			return;
 		}
 

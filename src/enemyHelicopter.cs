@@ -46,11 +46,10 @@ public class EnemyHelicopter : MonoBehaviour
 		if (GameManager.gameState != GameManager.GameState.Playing)
 		{
 			this.horSpeed = 0f;
-			this.verSpeed = 0f;
 			return;
 		}
-		// In slow time the vertical speed becomes ±0.75 with the current direction kept. A speed
-		// of 0 stays 0.
+		// The vertical speed is ±0.75 in slow time and ±1.5 otherwise, with the current direction
+		// kept.
 		float b = 0f;
 		if (this.verSpeed < 0f)
 		{
@@ -62,7 +61,7 @@ public class EnemyHelicopter : MonoBehaviour
 		}
 		// Horizontal speed is 1 normally and 0.5 in slow time.
 		this.horSpeed = ((!Player.instance.isSlowTimeOn) ? 1f : 0.5f);
-		this.verSpeed = ((!Player.instance.isSlowTimeOn) ? this.verSpeed : b);
+		this.verSpeed = ((!Player.instance.isSlowTimeOn) ? (b * 2f) : b);
 		this.posX.x = this.horSpeed * Time.deltaTime;
 		this.posY.y = this.verSpeed * Time.deltaTime;
 		this.myTransform.position += this.posX;

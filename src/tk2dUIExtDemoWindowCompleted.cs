@@ -159,9 +159,9 @@ public class tk2dUIExtDemoWindowCompleted : tk2dUIExtNavigationElement
         {
             PlayerPrefs.SetInt("bestItems", this.totalItem);
         }
-        // About 40 steps count up to the total: 4000 adds 100 per step. Below 30, totalScore / 40
+        // About 40 steps count up to the total: 4000 adds 100 per step. Below 40, totalScore / 40
         // would be 0 and the count would never end, so the step is 1.
-        if (this.totalScore >= 30)
+        if (this.totalScore >= 40)
         {
             this.addScore = this.totalScore / 40;
         }

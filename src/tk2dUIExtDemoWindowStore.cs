@@ -56,8 +56,8 @@ public class tk2dUIExtDemoWindowStore : tk2dUIExtNavigationElement
     }
     /// <summary>
     /// Grants a fixed 250 coins per click. The first provider that reports a video is used; AdMob
-    /// interstitial is the fallback when neither video network has one. In every branch the coins
-    /// are given and the screen refreshed straight after the show call returns.
+    /// interstitial is the fallback when neither video network has one and gives no coins. In
+    /// every branch the screen is refreshed straight after the show call returns.
     /// </summary>
     public void FreeCoinClick()
     {
@@ -81,7 +81,6 @@ public class tk2dUIExtDemoWindowStore : tk2dUIExtNavigationElement
         {
             SoundEffectManager.instance.kasaZiliSoundPlay();
             AdMob.displayInterstital();
-            StoreInventory.GiveItem("currency_coin", amount);
             videoIzlemeSonrasi();
         }
     }

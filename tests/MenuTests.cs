@@ -27,13 +27,15 @@ public class MenuTests
 		using var game = new Game();
 		game.Run();
 		game.SetInt("soomla_balance_currency_coin", 25000);
-		string output = game.Run("tap playButton", "show", "swipe right", "wait 1", "show", "tap unlockButton", "tap OnNoClick",
+		string output = game.Run("tap playButton", "show", "tap FreeCoinButton", "swipe right", "wait 1", "show", "tap unlockButton", "tap OnNoClick",
 			"tap unlockButton", "tap OnYesClick", "tap OnNoClick", "tap nextPlaneButton", "wait 1", "tap unlockButton", "show");
 		string[] first = Game.Shows(output)[0];
 		Assert.Contains("planeCapacity: 1/10", first);
 		Assert.Contains("totalCoinText: 25000", first);
 		Assert.Contains("image: healtStar2", first);
 		Assert.DoesNotContain("image: healtStar3", first);
+		// With no video to watch the free coin button shows an interstitial and gives nothing.
+		Assert.Contains("ad: AdMob interstitial", output);
 		Assert.Contains("planeCost: 10000", output);
 		Assert.Equal(1, game.Int("plane2"));
 		Assert.Equal(15000, game.Coins);
@@ -92,7 +94,7 @@ public class MenuTests
 		Assert.Equal(1, game.Int("magnetSayisi"));
 		Assert.Equal(0, game.Int("SheildSayisi"));
 		Assert.Contains("billing: coin_10000 not paid", output);
-		Assert.Equal(20000 - 5000 - 1000 + 250, game.Coins);
+		Assert.Equal(20000 - 5000 - 1000, game.Coins);
 		Assert.Contains("button: StoreButton", Game.Shown(output));
 		// On the next start the store adds to the stored duration.
 		game.Run("tap StoreButton", "tap BuyMagnetDuration");

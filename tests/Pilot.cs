@@ -42,34 +42,36 @@ public sealed class Pilot : IDisposable
 	static string Kind(string line) { return line.Split(' ')[1].Replace("(Clone)", ""); }
 
 	/// <summary>
-	/// The next move: toward the nearest power item ahead, else level, and away from an enemy close
-	/// ahead; or, to ram, toward the nearest enemy ahead.
+	/// The next move: toward the nearest power item ahead of a kind not yet taken, else level, and
+	/// away from an enemy or an item already taken close ahead; or, to ram, toward the nearest enemy ahead.
 	/// </summary>
-	public static string Steer(List<string> shown, bool ram = false)
+	public static string Steer(List<string> shown, bool ram = false, ICollection<string> taken = null)
 	{
 		string plane = shown.FirstOrDefault(l => l.StartsWith("image: Plane"));
 		if (plane == null) return "wait 0.1";
 		var (px, py) = At(plane);
-		var ahead = shown.Where(l => l.StartsWith("image: ") && l.Contains(" at ") && (ram ? enemies : powers).Contains(Kind(l))).Select(At).Where(p => p.x < px + 0.5f && p.x > px - 12f);
+		var ahead = shown.Where(l => l.StartsWith("image: ") && l.Contains(" at ") && (ram ? enemies : powers).Contains(Kind(l)) && taken?.Contains(Kind(l)) != true).Select(At).Where(p => p.x < px + 0.5f && p.x > px - 12f);
 		float target = ahead.Any() ? ahead.First().y : 0f;
-		foreach (var (ex, ey) in shown.Where(l => !ram && l.StartsWith("image: ") && enemies.Contains(Kind(l)) && l.Contains(" at ")).Select(At))
+		foreach (var (ex, ey) in shown.Where(l => !ram && l.StartsWith("image: ") && (enemies.Contains(Kind(l)) || taken?.Contains(Kind(l)) == true) && l.Contains(" at ")).Select(At))
 			if (ex < px + 1f && ex > px - 5f && Math.Abs(target - ey) < 1.2f) target = ey < 0.5f ? ey + 1.5f : ey - 1.5f;
 		return target - py > 0.35f ? "hold up 0.08" : target - py < -0.35f ? "hold down 0.08" : "wait 0.1";
 	}
 
 	/// <summary>
-	/// Types the start commands, then flies (closing the item dialogs) until the save-me dialog or
-	/// the step limit, and returns every show.
+	/// Types the start commands, then flies (closing the item dialogs, seeking each kind of item once)
+	/// until the save-me dialog or the step limit, and returns every show.
 	/// </summary>
 	public List<List<string>> Fly(IEnumerable<string> start, bool ram, int steps)
 	{
 		List<string> shown = null;
 		foreach (string c in start) shown = Send(c);
 		var log = new List<List<string>> { shown };
+		var taken = new HashSet<string>();
 		while (log.Count <= steps && !shown.Contains("button: OnSaveMeClick"))
 		{
 			if (shown.Contains("button: OnNoClick")) Send("tap OnNoClick");
-			shown = Send(shown.Contains("button: OnNoClick") ? "wait 1.5" : Steer(shown, ram));
+			taken.UnionWith(shown.Where(l => l.Contains("ItemAlmaText(Clone): ")).Select(l => l.Split(": ")[1].Replace("T. Death", "DeathTimed")));
+			shown = Send(shown.Contains("button: OnNoClick") ? "wait 1.5" : Steer(shown, ram, taken));
 			log.Add(shown);
 		}
 		return log;

@@ -231,6 +231,14 @@ public class RunEventTests
 		Assert.Equal(0, game.Int("controlSetting"));
 		Assert.EndsWith("scene: menu\n", output.Replace("ad: AdMob banner\n", ""));
 		Assert.Equal(3, game.Int("HealthSayisi"));
+		// A helicopter paused on screen moves up and down again after the countdown, at 1.5 a second once slow time is over.
+		using var helicopter = new Game();
+		string[] slow = { "isFirstGame", "1", "scene1_item2", "1", "scene1_item3", "1", "scene1_item4", "1", "scene1_item5", "1", "SlowTimeSayisi", "1", "isFirstSlow", "1" };
+		shows = Game.Shows(Play(helicopter, slow, "hold up 0.05", "wait 46", "key escape", "wait 1", "tap ResumePlay", "wait 3.5", "show", "wait 0.5", "show",
+			"tap slowTimeButton", "wait 11.25", "show", "wait 0.75", "show"));
+		float[] y = shows.Select(s => float.Parse(s.First(l => l.StartsWith("image: EnemyHelicopter")).Split(", ")[1], System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+		Assert.NotEqual(y[0], y[1]);
+		Assert.InRange(Math.Abs(y[3] - y[2]), 1f, 1.2f);
 	}
 
 	[Fact]
