@@ -19,7 +19,7 @@ public class PlayerTriggerScript : MonoBehaviour {
 	Transform playerTransform, pervaneTransform, pervaneBasTransform;
 	Vector3 posItem, posShake, posScale3, posCoin;
 	Vector3 direction;
-	Queue<GameObject> kickedObject = new Queue<GameObject>();
+	Queue<GameObject> kickedObjects = new Queue<GameObject>();
 	void Awake(){
 		// Last one awakened wins; other scripts reach this component through this static field.
 		instance = this;
@@ -254,14 +254,14 @@ public class PlayerTriggerScript : MonoBehaviour {
 		direction.x = -strength;
 		direction.y = playerScript.myRigidBody.velocity.y+angle;
 		iTween.MoveBy (other.gameObject, direction.normalized * strength * 3, 3f);
-		kickedObject.Enqueue (other.gameObject);
+		kickedObjects.Enqueue (other.gameObject);
 		// The enemy is hidden after 1.2 seconds, before the 3-second move ends. Each call hides
 		// the oldest kicked object still waiting, so two kicks within 1.2 seconds hide both.
 		Invoke ("setActiveFalse", 1.2f);
 	}
 
 	void setActiveFalse(){
-		GameObject kicked = kickedObject.Dequeue ();
+		GameObject kicked = kickedObjects.Dequeue ();
 		if (kicked) {
 			kicked.SetActive (false);
 		}

@@ -33,7 +33,7 @@ public sealed class Pilot : IDisposable
 		return lines;
 	}
 
-	static (float x, float y) At(string line)
+	internal static (float x, float y) At(string line)
 	{
 		Match m = Regex.Match(line, @" at \(([-0-9.]+), ([-0-9.]+)");
 		return (float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture));

@@ -24,8 +24,7 @@ public class RunTests
 
 	internal static float PlaneY(string[] shown)
 	{
-		string at = shown.First(l => l.StartsWith("image: Plane")).Split(" at (")[1];
-		return float.Parse(at.Split(',')[1], System.Globalization.CultureInfo.InvariantCulture);
+		return Pilot.At(shown.First(l => l.StartsWith("image: Plane"))).y;
 	}
 
 	[Fact]
@@ -236,7 +235,7 @@ public class RunEventTests
 		string[] slow = { "isFirstGame", "1", "scene1_item2", "1", "scene1_item3", "1", "scene1_item4", "1", "scene1_item5", "1", "SlowTimeSayisi", "1", "isFirstSlow", "1" };
 		shows = Game.Shows(Play(helicopter, slow, "hold up 0.05", "wait 46", "key escape", "wait 1", "tap ResumePlay", "wait 3.5", "show", "wait 0.5", "show",
 			"tap slowTimeButton", "wait 11.25", "show", "wait 0.75", "show"));
-		float[] y = shows.Select(s => float.Parse(s.First(l => l.StartsWith("image: EnemyHelicopter")).Split(", ")[1], System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+		float[] y = shows.Select(s => Pilot.At(s.First(l => l.StartsWith("image: EnemyHelicopter"))).y).ToArray();
 		Assert.NotEqual(y[0], y[1]);
 		Assert.InRange(Math.Abs(y[3] - y[2]), 1f, 1.2f);
 	}
