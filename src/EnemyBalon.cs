@@ -15,7 +15,7 @@ public class EnemyBalon : MonoBehaviour
 	private void Start()
 	{
 		this.speed = GameVariables.getEnemySpeed(2);
-		this.myTransform = base.transform;
+		this.myTransform = transform;
 		this.pos = new Vector3(0f, 0f, 0f);
 		// Runs once in Start. A calculated scale of 0.2 leaves the balloon at 80% width and
 		// height.
@@ -28,12 +28,12 @@ public class EnemyBalon : MonoBehaviour
 		// balloon restarts from its spawn x.
 		if (!this.isSet)
 		{
-			this.x = base.transform.localPosition.x;
+			this.x = transform.localPosition.x;
 			this.isSet = true;
 		}
 		else
 		{
-			base.transform.localPosition = new Vector3(this.x, base.transform.localPosition.y, base.transform.localPosition.z);
+			transform.localPosition = new Vector3(this.x, transform.localPosition.y, transform.localPosition.z);
 		}
 	}
 

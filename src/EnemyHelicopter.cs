@@ -18,7 +18,7 @@ public class EnemyHelicopter : MonoBehaviour
 
 	private void Start()
 	{
-		this.myTransform = base.transform;
+		this.myTransform = transform;
 		// Scaled only in Start, not on re-enable.
 		this.myTransform.localScale = new Vector3(this.myTransform.localScale.x * (1f - GameVariables.getCalculatedScale()), this.myTransform.localScale.y * (1f - GameVariables.getCalculatedScale()), this.myTransform.localScale.z);
 		this.horSpeed = 1f;
@@ -32,12 +32,12 @@ public class EnemyHelicopter : MonoBehaviour
 		if (!this.isSet)
 		{
 			// The first-enable local x is kept and restored on later enables.
-			this.x = base.transform.localPosition.x;
+			this.x = transform.localPosition.x;
 			this.isSet = true;
 		}
 		else
 		{
-			base.transform.localPosition = new Vector3(this.x, base.transform.localPosition.y, base.transform.localPosition.z);
+			transform.localPosition = new Vector3(this.x, transform.localPosition.y, transform.localPosition.z);
 		}
 	}
 

@@ -10,7 +10,7 @@ public class EnemyHelicopterPervane : MonoBehaviour
 
 	private void Start()
 	{
-		this.myTransform = base.transform;
+		this.myTransform = transform;
 		// Scaled once in Start by (1 − calculated scale).
 		this.myTransform.localScale = new Vector3(this.myTransform.localScale.x * (1f - GameVariables.getCalculatedScale()), this.myTransform.localScale.y * (1f - GameVariables.getCalculatedScale()), this.myTransform.localScale.z);
 	}
@@ -20,12 +20,12 @@ public class EnemyHelicopterPervane : MonoBehaviour
 		// Restores the first-enable local x on later enables.
 		if (!this.isSet)
 		{
-			this.x = base.transform.localPosition.x;
+			this.x = transform.localPosition.x;
 			this.isSet = true;
 		}
 		else
 		{
-			base.transform.localPosition = new Vector3(this.x, base.transform.localPosition.y, base.transform.localPosition.z);
+			transform.localPosition = new Vector3(this.x, transform.localPosition.y, transform.localPosition.z);
 		}
 	}
 

@@ -14,7 +14,7 @@ public class EnemyNew : MonoBehaviour
 
 	private void Start()
 	{
-		this.myTransform = base.transform;
+		this.myTransform = transform;
 		// Scaled once in Start. A calculated scale of 0.2 leaves 80% size.
 		this.myTransform.localScale = new Vector3(this.myTransform.localScale.x * (1f - GameVariables.getCalculatedScale()), this.myTransform.localScale.y * (1f - GameVariables.getCalculatedScale()), this.myTransform.localScale.z);
 		this.speed = GameVariables.getEnemySpeed(1);
@@ -26,12 +26,12 @@ public class EnemyNew : MonoBehaviour
 		if (!this.isSet)
 		{
 			// The stored spawn x is restored on every later enable.
-			this.x = base.transform.localPosition.x;
+			this.x = transform.localPosition.x;
 			this.isSet = true;
 		}
 		else
 		{
-			base.transform.localPosition = new Vector3(this.x, base.transform.localPosition.y, base.transform.localPosition.z);
+			transform.localPosition = new Vector3(this.x, transform.localPosition.y, transform.localPosition.z);
 		}
 	}
 

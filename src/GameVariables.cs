@@ -85,10 +85,10 @@ public class GameVariables : MonoBehaviour
 
         // Casting to int truncates toward zero, so this keeps one decimal of the aspect
         // difference. Negative differences truncate upward, for example -0.17 becomes -0.1.
-        int f = (int)(aspectRatioDifferenceMax * 10);
-        float f2 = (float)(f / (float)10);
+        int differenceTenths = (int)(aspectRatioDifferenceMax * 10);
+        float truncatedDifference = differenceTenths / 10f;
 
-        float divide = (aspectRatio - currentAspectRatio) * (6.3f - f2);
+        float divide = aspectRatioDifferenceMax * (6.3f - truncatedDifference);
         // Dividing by 1000 after multiplying by 100 rounds to hundredths and also scales down by
         // 10, so the result is a tenth of the product.
         divide = Mathf.Round(divide * 100) / 1000;

@@ -40,8 +40,8 @@ public class ItemButonAlma : MonoBehaviour
 
 	private void Awake()
 	{
-		this.myTransform = base.transform;
-		this.textMesh = base.gameObject.GetComponent<tk2dTextMesh>();
+		this.myTransform = transform;
+		this.textMesh = gameObject.GetComponent<tk2dTextMesh>();
 		this.orjColor = this.textMesh.color;
 		// A negative x scale mirrors the text horizontally.
 		this.posScale1 = new Vector3(-0.22f, 0.19f, 0f);
@@ -65,19 +65,19 @@ public class ItemButonAlma : MonoBehaviour
 		this.saydirmaBaslasinMi4 = false;
 		// Phases chain at 0.2s, +0.3s and +0.2s. Invoke does not check gameState, so later phases
 		// can switch on while Update is frozen.
-		base.Invoke("kaydir", 0.2f);
+		Invoke("kaydir", 0.2f);
 	}
 
 	private void kaydir()
 	{
 		this.saydirmaBaslasinMi2 = true;
-		base.Invoke("soldur", 0.3f);
+		Invoke("soldur", 0.3f);
 	}
 
 	private void soldur()
 	{
 		this.saydirmaBaslasinMi3 = true;
-		base.Invoke("sil", 0.2f);
+		Invoke("sil", 0.2f);
 	}
 
 	private void sil()

@@ -40,8 +40,8 @@ public class ItemButonKullanma : MonoBehaviour
 
 	private void Awake()
 	{
-		this.myTransform = base.transform;
-		this.textMesh = base.gameObject.GetComponent<tk2dTextMesh>();
+		this.myTransform = transform;
+		this.textMesh = gameObject.GetComponent<tk2dTextMesh>();
 		this.orjColor = this.textMesh.color;
 		this.posScale1 = new Vector3(-0.22f, 0.19f, 0f);
 		this.posScale2 = new Vector3(-0.32f, 0.32f, 0f);
@@ -64,19 +64,19 @@ public class ItemButonKullanma : MonoBehaviour
 		this.saydirmaBaslasinMi4 = false;
 		// The timers give 0.2s grow, then 0.3s move, then 0.2s before fading. They run regardless
 		// of gameState.
-		base.Invoke("kaydir", 0.2f);
+		Invoke("kaydir", 0.2f);
 	}
 
 	private void kaydir()
 	{
 		this.saydirmaBaslasinMi2 = true;
-		base.Invoke("soldur", 0.3f);
+		Invoke("soldur", 0.3f);
 	}
 
 	private void soldur()
 	{
 		this.saydirmaBaslasinMi3 = true;
-		base.Invoke("sil", 0.2f);
+		Invoke("sil", 0.2f);
 	}
 
 	private void sil()

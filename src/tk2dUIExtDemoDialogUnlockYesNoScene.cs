@@ -72,7 +72,7 @@ public class tk2dUIExtDemoDialogUnlockYesNoScene : tk2dUIExtNavigationElement
     // Must be written before updateItemUnlockStatus, which reads this same key to decide whether
     // items 2 to 7 can be offered. For scene 3 the key is "scene3" and the value 1 marks it
     // unlocked.
-    PlayerPrefs.SetInt("scene" + GameManager.selectedSceneNo.ToString(), (int)1);
+    PlayerPrefs.SetInt("scene" + GameManager.selectedSceneNo.ToString(), 1);
     updateItemUnlockStatus();
 
 
@@ -101,7 +101,7 @@ public class tk2dUIExtDemoDialogUnlockYesNoScene : tk2dUIExtNavigationElement
   /// reads as 0, meaning locked.
   /// </summary>
   public void updateItemUnlockStatus() {
-    int iItem1 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item1", (int)0);
+    int iItem1 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item1", 0);
     // An item already unlocked hides both its enabled and disabled buttons.
     if(iItem1 == 1) {
       UnlockButtonItem1.SetActive(false);
@@ -114,7 +114,7 @@ public class tk2dUIExtDemoDialogUnlockYesNoScene : tk2dUIExtNavigationElement
       UnlockButtonItem1.SetActive(true);
     }
 
-    int iItem2 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item2", (int)0);
+    int iItem2 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item2", 0);
     if(iItem2 == 1) {
       UnlockButtonItem2.SetActive(false);
       UnlockDisabledButtonItem2.SetActive(false);
@@ -122,7 +122,7 @@ public class tk2dUIExtDemoDialogUnlockYesNoScene : tk2dUIExtNavigationElement
     else {
       // An item is offered only when the previous item and the scene itself are both unlocked. For
       // scene 3 item 2, both "scene3_item1" and "scene3" must be 1.
-      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item1", (int)0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), (int)0) == 1) {
+      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item1", 0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), 0) == 1) {
         UnlockDisabledButtonItem2.SetActive(false);
         // The cost label is filled only when the button is offered.
         itemCost2.text = GameVariables.getItemCost(2).ToString();
@@ -135,13 +135,13 @@ public class tk2dUIExtDemoDialogUnlockYesNoScene : tk2dUIExtNavigationElement
       }
     }
 
-    int iItem3 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item3", (int)0);
+    int iItem3 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item3", 0);
     if(iItem3 == 1) {
       UnlockButtonItem3.SetActive(false);
       UnlockDisabledButtonItem3.SetActive(false);
     }
     else {
-      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item2", (int)0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), (int)0) == 1) {
+      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item2", 0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), 0) == 1) {
         UnlockDisabledButtonItem3.SetActive(false);
         itemCost3.text = GameVariables.getItemCost(3).ToString();
         UnlockButtonItem3.SetActive(true);
@@ -152,13 +152,13 @@ public class tk2dUIExtDemoDialogUnlockYesNoScene : tk2dUIExtNavigationElement
       }
     }
 
-    int iItem4 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item4", (int)0);
+    int iItem4 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item4", 0);
     if(iItem4 == 1) {
       UnlockButtonItem4.SetActive(false);
       UnlockDisabledButtonItem4.SetActive(false);
     }
     else {
-      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item3", (int)0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), (int)0) == 1) {
+      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item3", 0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), 0) == 1) {
         UnlockDisabledButtonItem4.SetActive(false);
         itemCost4.text = GameVariables.getItemCost(4).ToString();
         UnlockButtonItem4.SetActive(true);
@@ -169,13 +169,13 @@ public class tk2dUIExtDemoDialogUnlockYesNoScene : tk2dUIExtNavigationElement
       }
     }
 
-    int iItem5 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item5", (int)0);
+    int iItem5 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item5", 0);
     if(iItem5 == 1) {
       UnlockButtonItem5.SetActive(false);
       UnlockDisabledButtonItem5.SetActive(false);
     }
     else {
-      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item4", (int)0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), (int)0) == 1) {
+      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item4", 0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), 0) == 1) {
         UnlockDisabledButtonItem5.SetActive(false);
         itemCost5.text = GameVariables.getItemCost(5).ToString();
         UnlockButtonItem5.SetActive(true);
@@ -186,13 +186,13 @@ public class tk2dUIExtDemoDialogUnlockYesNoScene : tk2dUIExtNavigationElement
       }
     }
 
-    int iItem6 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item6", (int)0);
+    int iItem6 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item6", 0);
     if(iItem6 == 1) {
       UnlockButtonItem6.SetActive(false);
       UnlockDisabledButtonItem6.SetActive(false);
     }
     else {
-      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item5", (int)0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), (int)0) == 1) {
+      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item5", 0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), 0) == 1) {
         UnlockDisabledButtonItem6.SetActive(false);
         itemCost6.text = GameVariables.getItemCost(6).ToString();
         UnlockButtonItem6.SetActive(true);
@@ -203,13 +203,13 @@ public class tk2dUIExtDemoDialogUnlockYesNoScene : tk2dUIExtNavigationElement
       }
     }
 
-    int iItem7 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item7", (int)0);
+    int iItem7 = PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item7", 0);
     if(iItem7 == 1) {
       UnlockButtonItem7.SetActive(false);
       UnlockDisabledButtonItem7.SetActive(false);
     }
     else {
-      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item6", (int)0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), (int)0) == 1) {
+      if(PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString() + "_item6", 0) == 1 && PlayerPrefs.GetInt("scene" + GameManager.selectedSceneNo.ToString(), 0) == 1) {
         UnlockDisabledButtonItem7.SetActive(false);
         itemCost7.text = GameVariables.getItemCost(7).ToString();
         UnlockButtonItem7.SetActive(true);

@@ -80,7 +80,7 @@ public class tk2dUIExtDemoWindowCompleted : tk2dUIExtNavigationElement
                 // isHighScore is cleared after the banner is scheduled, so it shows once per run.
                 if (this.isHighScore)
                 {
-                    base.Invoke("highSkorGoster", 0.1f);
+                    Invoke("highSkorGoster", 0.1f);
                     this.isHighScore = false;
                 }
             }
@@ -90,8 +90,8 @@ public class tk2dUIExtDemoWindowCompleted : tk2dUIExtNavigationElement
 
     private void Start()
     {
-        base.transform.position = new Vector3(99.4f, 0f, 0f);
-        iTween.ScaleFrom(base.gameObject, new Vector3(-3f, 3f, 3f), 0.2f);
+        transform.position = new Vector3(99.4f, 0f, 0f);
+        iTween.ScaleFrom(gameObject, new Vector3(-3f, 3f, 3f), 0.2f);
         this.totalCoin = GameManager.noOfCoinsCollected;
         this.coinCount.text = this.totalCoin.ToString();
         // Each tally is count times its weight: coins 10, kicks, items and destroyed enemies 50
@@ -172,7 +172,7 @@ public class tk2dUIExtDemoWindowCompleted : tk2dUIExtNavigationElement
         iTween.ShakePosition(CameraFollow.instance.environmentCamera, new Vector3(0.5f, 0.5f, 0f), 0.2f);
         GameManager.isGameStarted = false;
         // Count-up starts after a delay; until then isScoreCharging is false and Back works.
-        base.Invoke("paraSaydir", 0.7f);
+        Invoke("paraSaydir", 0.7f);
     }
 
     private void highSkorGoster()

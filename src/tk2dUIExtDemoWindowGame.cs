@@ -61,8 +61,8 @@ public class tk2dUIExtDemoWindowGame : tk2dUIExtNavigationElement
         }
         this.checkStarted = true;
         // Polls at the current frame's delta time; one repeating invoke drains all active bars.
-        base.CancelInvoke("CheckForProgress");
-        base.InvokeRepeating("CheckForProgress", 0f, Time.deltaTime);
+        CancelInvoke("CheckForProgress");
+        InvokeRepeating("CheckForProgress", 0f, Time.deltaTime);
     }
 
     internal void stopCheck()
@@ -141,7 +141,7 @@ public class tk2dUIExtDemoWindowGame : tk2dUIExtNavigationElement
         // Polling stops only when no power-up remains active.
         if ((((!this.checkStarted && !Player.instance.isSlowTimeOn) && !Player.instance.isTurboOn) && !Player.instance.isMagnetOn) && !Player.instance.isShieldOn)
         {
-            base.CancelInvoke();
+            CancelInvoke();
         }
     }
 }

@@ -1634,7 +1634,7 @@ public class tk2dUIExtDemoWindowMenu : tk2dUIExtNavigationElement
 	{
 		Dictionary<string, object> args = new Dictionary<string, object>()
             {
-                { tk2dUIExtDemoWindowStore.NavigationArgKeyTab, (int)0 },
+                { tk2dUIExtDemoWindowStore.NavigationArgKeyTab, 0 },
             };
 		tk2dUIExtNavigationManager.Instance.Navigate("WindowStore", args, 
 		tk2dUIExtNavigationManager.SlideDirection.Left, tk2dUIExtNavigationManager.SlideDirection.Right);
@@ -1644,7 +1644,7 @@ public class tk2dUIExtDemoWindowMenu : tk2dUIExtNavigationElement
 	{
 		Dictionary<string, object> args = new Dictionary<string, object>()
             {
-                { tk2dUIExtDemoWindowStore.NavigationArgKeyTab, (int)1 },
+                { tk2dUIExtDemoWindowStore.NavigationArgKeyTab, 1 },
             };
 		tk2dUIExtNavigationManager.Instance.Navigate("WindowStore", args, 
 		tk2dUIExtNavigationManager.SlideDirection.Left, tk2dUIExtNavigationManager.SlideDirection.Right);
