@@ -60,7 +60,7 @@ public class BombTrigger : MonoBehaviour {
 		// its y.
 		int index = CoinSaydirma.instance.ActivateItemButtonAlma (posBomb, "+1");
 		ItemButonAlma itemBtn = CoinSaydirma.instance.itemButonAlmaTextObj[index].GetComponent<ItemButonAlma> ();
-		itemBtn.centerX = 103.48f;
+		itemBtn.centerX = posBomb.x;
 		itemBtn.centerY = -2.72f; 
 		GamePlayGUI.instance.UpdateBombText ();
 		SoundFxManager.instance.FuzeAlmaSesiPlay ();

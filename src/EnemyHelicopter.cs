@@ -50,18 +50,18 @@ public class EnemyHelicopter : MonoBehaviour
 		}
 		// The vertical speed is ±0.75 in slow time and ±1.5 otherwise, with the current direction
 		// kept.
-		float b = 0f;
+		float slowVerSpeed = 0f;
 		if (this.verSpeed < 0f)
 		{
-			b = -0.75f;
+			slowVerSpeed = -0.75f;
 		}
 		else if (this.verSpeed > 0f)
 		{
-			b = 0.75f;
+			slowVerSpeed = 0.75f;
 		}
 		// Horizontal speed is 1 normally and 0.5 in slow time.
 		this.horSpeed = ((!Player.instance.isSlowTimeOn) ? 1f : 0.5f);
-		this.verSpeed = ((!Player.instance.isSlowTimeOn) ? (b * 2f) : b);
+		this.verSpeed = ((!Player.instance.isSlowTimeOn) ? (slowVerSpeed * 2f) : slowVerSpeed);
 		this.posX.x = this.horSpeed * Time.deltaTime;
 		this.posY.y = this.verSpeed * Time.deltaTime;
 		this.myTransform.position += this.posX;

@@ -100,13 +100,13 @@ public class GamePlayGUI : MonoBehaviour
     }
     tk2dUIExtDemoWindowGame windowGame;
     // Use this for initialization
-    Vector3 pos1, pos2;
+    Vector3 posScaleSmall, posScaleBig;
     Vector3 posMagnet, posSlow, posShield, posTurbo, posHealth, posBomb,posRocket;
     void Start()
     {
         QualitySettings.vSyncCount = 1;
-        pos1 = new Vector3(-0.1f, 0.1f, 0.0f);
-        pos2 = new Vector3(-1.0f, 1.0f, 0f);
+        posScaleSmall = new Vector3(-0.1f, 0.1f, 0.0f);
+        posScaleBig = new Vector3(-1.0f, 1.0f, 0f);
         posMagnet = new Vector3(104.97f, -1.28f, 0f);
         posSlow = new Vector3(104.97f, -0.46f, 0f);
         posShield = new Vector3(104.23f, -2.10f, 0f);
@@ -584,7 +584,7 @@ public class GamePlayGUI : MonoBehaviour
         saydirmaBaslasinMi = true;
         geriSayimText.text = "3";
         
-        geriSayimText.transform.localScale = pos2;
+        geriSayimText.transform.localScale = posScaleBig;
         geriSayimText.gameObject.SetActive(true);
         SoundFxManager.instance.GeriSayma32Play();
         // InvokeRepeating keeps running while timeScale is 0, but the countdown starts after
@@ -609,7 +609,7 @@ public class GamePlayGUI : MonoBehaviour
                 SoundFxManager.instance.GeriSayma1Play();
             }
             geriSayimText.text = time.ToString();
-            geriSayimText.transform.localScale = pos2;
+            geriSayimText.transform.localScale = posScaleBig;
         }
         else
         {
@@ -645,10 +645,9 @@ public class GamePlayGUI : MonoBehaviour
         }
         if (saydirmaBaslasinMi)
         {
-            Vector3 redPos = pos1;
-            // Eases the countdown digit from the large pos2 scale toward the small pos1 scale
-            // every frame; it shrinks at a rate that depends on the frame rate.
-            geriSayimText.transform.localScale = Vector3.Lerp(geriSayimText.transform.localScale, redPos, Time.deltaTime * 5);
+            // Eases the countdown digit from the big scale toward the small one every frame; it
+            // shrinks at a rate that depends on the frame rate.
+            geriSayimText.transform.localScale = Vector3.Lerp(geriSayimText.transform.localScale, posScaleSmall, Time.deltaTime * 5);
         }
     }
 
@@ -758,11 +757,10 @@ public class GamePlayGUI : MonoBehaviour
             Player.instance.startCheck();
             Player.instance.EnableMagneticField();
             windowGame.startCheck(1);
-            int index=CoinSaydirma.instance.ActivateItemButtonKullanma(posMagnet, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
-            ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
-            fnc.centerX = 104.97f;
-            fnc.centerY = -1.88f;
+            int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posMagnet, "-1");
+            ItemButonKullanma itemBtn = CoinSaydirma.instance.itemButonKullanmaTextObj[index].GetComponent<ItemButonKullanma>();
+            itemBtn.centerX = posMagnet.x;
+            itemBtn.centerY = -1.88f;
             GameManager.magnetSayisi--;
             UpdateMagnetText();
         }
@@ -781,10 +779,9 @@ public class GamePlayGUI : MonoBehaviour
             Player.instance.EnableSlowTime();
             windowGame.startCheck(3);
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posSlow, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
-            ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
-            fnc.centerX = 104.97f;
-            fnc.centerY = -1.06f;
+            ItemButonKullanma itemBtn = CoinSaydirma.instance.itemButonKullanmaTextObj[index].GetComponent<ItemButonKullanma>();
+            itemBtn.centerX = posSlow.x;
+            itemBtn.centerY = -1.06f;
             GameManager.slowTimeSayisi--;
             UpdateSlowTimeText();
         }
@@ -799,10 +796,9 @@ public class GamePlayGUI : MonoBehaviour
             windowGame.startCheck(0);
             GameManager.SheildSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posShield, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
-            ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
-            fnc.centerX = 104.23f;
-            fnc.centerY = -2.72f;
+            ItemButonKullanma itemBtn = CoinSaydirma.instance.itemButonKullanmaTextObj[index].GetComponent<ItemButonKullanma>();
+            itemBtn.centerX = posShield.x;
+            itemBtn.centerY = -2.72f;
             UpdateShieldText();
         }
     }
@@ -822,10 +818,9 @@ public class GamePlayGUI : MonoBehaviour
              
             GameManager.turboSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posTurbo, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
-            ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
-            fnc.centerX = 102.72f;
-            fnc.centerY = -2.72f;
+            ItemButonKullanma itemBtn = CoinSaydirma.instance.itemButonKullanmaTextObj[index].GetComponent<ItemButonKullanma>();
+            itemBtn.centerX = posTurbo.x;
+            itemBtn.centerY = -2.72f;
             UpdateTurboText();
             SoundFxManager.instance.shieldCollectedSoundPlay();
         }
@@ -845,10 +840,9 @@ public class GamePlayGUI : MonoBehaviour
             updateHealthIncrease();
             GameManager.healthSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posHealth, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
-            ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
-            fnc.centerX = 104.97f;
-            fnc.centerY = -2.72f;
+            ItemButonKullanma itemBtn = CoinSaydirma.instance.itemButonKullanmaTextObj[index].GetComponent<ItemButonKullanma>();
+            itemBtn.centerX = posHealth.x;
+            itemBtn.centerY = -2.72f;
             
             UpdateHealthText();
             isHealthReady = true;
@@ -867,10 +861,9 @@ public class GamePlayGUI : MonoBehaviour
             SoundFxManager.instance.BombEfectSoundPlay();
             GameManager.BombSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posBomb, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
-            ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
-            fnc.centerX = 103.48f;
-            fnc.centerY = -2.72f;
+            ItemButonKullanma itemBtn = CoinSaydirma.instance.itemButonKullanmaTextObj[index].GetComponent<ItemButonKullanma>();
+            itemBtn.centerX = posBomb.x;
+            itemBtn.centerY = -2.72f;
             UpdateBombText();
             isBombReady = true;
         }
@@ -885,10 +878,9 @@ public class GamePlayGUI : MonoBehaviour
             SoundFxManager.instance.MissileEfectSoundPlay();
             GameManager.fuzeSayisi--;
             int index = CoinSaydirma.instance.ActivateItemButtonKullanma(posRocket, "-1");
-            GameObject obj = CoinSaydirma.instance.itemButonKullanmaTextObj[index].gameObject;
-            ItemButonKullanma fnc = obj.GetComponent<ItemButonKullanma>();
-            fnc.centerX = 104.97f;
-            fnc.centerY = -0.22f;
+            ItemButonKullanma itemBtn = CoinSaydirma.instance.itemButonKullanmaTextObj[index].GetComponent<ItemButonKullanma>();
+            itemBtn.centerX = posRocket.x;
+            itemBtn.centerY = -0.22f;
             UpdateRocketText();
         }
     }

@@ -56,7 +56,7 @@ public class HealthTrigger : MonoBehaviour {
 				int index = CoinSaydirma.instance.ActivateItemButtonAlma (posHealth, "+1");
 				ItemButonAlma itemBtn = CoinSaydirma.instance.itemButonAlmaTextObj[index].GetComponent<ItemButonAlma> ();
 				// The popup center is posHealth's x and 0.62 below its y.
-				itemBtn.centerX = 104.97f;
+				itemBtn.centerX = posHealth.x;
 				itemBtn.centerY = -2.72f;
 				GamePlayGUI.instance.UpdateHealthText ();
 				SoundFxManager.instance.HealthActivePlay ();

@@ -12,7 +12,7 @@ public class InputScript : MonoBehaviour
 
     private Transform myTransform;
 
-    private Vector3 pos2, pos3, vel1, vel2, vel3, vel4;
+    private Vector3 posDown, posUp, velMaxDown, velMaxUp, velDriftUp, velDriftDown;
 
     float maxDownVelocity, maxUpVelocity, downAcc, upAcc;
 
@@ -33,13 +33,13 @@ public class InputScript : MonoBehaviour
         downAcc = -GameVariables.getDownAcceleration(GameManager.selectedPlaneNo);
         upAcc = GameVariables.getUpAcceleration(GameManager.selectedPlaneNo);
 
-        pos2 = new Vector3(0, downAcc, 0);
-        pos3 = new Vector3(0, upAcc, 0);
+        posDown = new Vector3(0, downAcc, 0);
+        posUp = new Vector3(0, upAcc, 0);
 
-        vel1 = new Vector3(0, 0, 0);
-        vel2 = new Vector3(0, 0, 0);
-        vel3 = new Vector3(0, 0, 0);
-        vel4 = new Vector3(0, 0, 0);
+        velMaxDown = new Vector3(0, 0, 0);
+        velMaxUp = new Vector3(0, 0, 0);
+        velDriftUp = new Vector3(0, 0, 0);
+        velDriftDown = new Vector3(0, 0, 0);
 
         // Narrows the touch area on screens narrower than 16:9. Only x is scaled.
         myTransform.localScale = new Vector3(myTransform.localScale.x * (1f - GameVariables.getCalculatedScale()), myTransform.localScale.y, myTransform.localScale.z); 
@@ -80,7 +80,7 @@ public class InputScript : MonoBehaviour
 
             // In tap mode each press also gives an instant upward kick, on top of the steady push
             // while the button is held.
-            playerRigidBody.AddForce(pos3, ForceMode.VelocityChange);
+            playerRigidBody.AddForce(posUp, ForceMode.VelocityChange);
         }
 
         pressed = true;
@@ -133,20 +133,20 @@ public class InputScript : MonoBehaviour
             else if (playerRigidBody.velocity.y > 0)
             {
 
-                vel3.x = playerRigidBody.velocity.x;
-                vel3.y = 0.1f;
-                vel3.z = playerRigidBody.velocity.z;
+                velDriftUp.x = playerRigidBody.velocity.x;
+                velDriftUp.y = 0.1f;
+                velDriftUp.z = playerRigidBody.velocity.z;
                 
-                playerRigidBody.velocity = vel3;
+                playerRigidBody.velocity = velDriftUp;
             }
             else if (playerRigidBody.velocity.y < 0)
             {
 
-                vel4.x = playerRigidBody.velocity.x;
-                vel4.y = -0.1f;
-                vel4.z = playerRigidBody.velocity.z;
+                velDriftDown.x = playerRigidBody.velocity.x;
+                velDriftDown.y = -0.1f;
+                velDriftDown.z = playerRigidBody.velocity.z;
 
-                playerRigidBody.velocity = vel4;
+                playerRigidBody.velocity = velDriftDown;
             }
         }
 
@@ -155,21 +155,21 @@ public class InputScript : MonoBehaviour
         if (playerRigidBody.velocity.y < maxDownVelocity)
         {
 
-            vel1.x = playerRigidBody.velocity.x;
-            vel1.y = maxDownVelocity;
-            vel1.z = playerRigidBody.velocity.z;
+            velMaxDown.x = playerRigidBody.velocity.x;
+            velMaxDown.y = maxDownVelocity;
+            velMaxDown.z = playerRigidBody.velocity.z;
 
-            playerRigidBody.velocity = vel1;
+            playerRigidBody.velocity = velMaxDown;
         }
 
         if (playerRigidBody.velocity.y > maxUpVelocity)
         {
 
-            vel2.x = playerRigidBody.velocity.x;
-            vel2.y = maxUpVelocity;
-            vel2.z = playerRigidBody.velocity.z;
+            velMaxUp.x = playerRigidBody.velocity.x;
+            velMaxUp.y = maxUpVelocity;
+            velMaxUp.z = playerRigidBody.velocity.z;
 
-            playerRigidBody.velocity = vel2;
+            playerRigidBody.velocity = velMaxUp;
         }
 
     }
@@ -182,7 +182,7 @@ public class InputScript : MonoBehaviour
             // turns quickly. This lerp also damps the x and z components of velocity.
             playerRigidBody.velocity = Vector3.Lerp(playerRigidBody.velocity, Vector3.zero, 10f * Time.deltaTime);
         }
-        playerRigidBody.AddForce(pos2, ForceMode.Acceleration);
+        playerRigidBody.AddForce(posDown, ForceMode.Acceleration);
     }
     public void ScreenPressed()
     {
@@ -192,6 +192,6 @@ public class InputScript : MonoBehaviour
             // used when falling.
             playerRigidBody.velocity = Vector3.Lerp(playerRigidBody.velocity, Vector3.zero, 5f * Time.deltaTime);
         }
-        playerRigidBody.AddForce(pos3, ForceMode.Acceleration);
+        playerRigidBody.AddForce(posUp, ForceMode.Acceleration);
     }
 }

@@ -55,7 +55,7 @@ public class MagnetTrigger : MonoBehaviour {
 		// The popup center is posMagnet's x and 0.6 below its y.
 		int index = CoinSaydirma.instance.ActivateItemButtonAlma (posMagnet, "+1");
 		ItemButonAlma itemBtn = CoinSaydirma.instance.itemButonAlmaTextObj[index].GetComponent<ItemButonAlma> ();
-		itemBtn.centerX = 104.97f;
+		itemBtn.centerX = posMagnet.x;
 		itemBtn.centerY = -1.88f;
 		GamePlayGUI.instance.UpdateMagnetText ();
 		SoundFxManager.instance.MagnetAlmaSesPlay ();

@@ -34,20 +34,20 @@ public class Player : MonoBehaviour {
 	
 	private Transform myTransform;
 	
-	Vector3 pos1;
-	Vector3 pos2;
-	Vector3 pos3;
-	Vector3 pos4;
+	Vector3 posDown;
+	Vector3 posUp;
+	Vector3 posZero;
+	Vector3 posCoin;
 	bool checkStarted = false;	
 	int coinCount = 0;
 	
 	void Awake () {
 		instance = this;
 		
-		pos1 = new Vector3(0f,-1f,0f);
-		pos2 = new Vector3(0f,1f,0f);
-		pos3 = new Vector3(0f,0f,0f);
-		pos4 = new Vector3(97f,3.2f,0f);
+		posDown = new Vector3(0f,-1f,0f);
+		posUp = new Vector3(0f,1f,0f);
+		posZero = new Vector3(0f,0f,0f);
+		posCoin = new Vector3(97f,3.2f,0f);
 		
 		myTransform			=	transform;
 		myRigidBody			= 	rigidbody;
@@ -105,12 +105,12 @@ public class Player : MonoBehaviour {
 				if(child.tag == "Coin" && child.gameObject)
 				{
 					
-					CoinAttractToPlayer c = child.gameObject.GetComponent<CoinAttractToPlayer>();
+					CoinAttractToPlayer attractor = child.gameObject.GetComponent<CoinAttractToPlayer>();
 					// Returns the coin to its spawn parent and local spot and removes the
 					// attractor, so the coin can be reused.
-					child.parent = c.oldParent;
-					child.transform.localPosition = c.pos;
-					Destroy(c);
+					child.parent = attractor.oldParent;
+					child.transform.localPosition = attractor.pos;
+					Destroy(attractor);
 					child.gameObject.SetActive(false);
 					coinCount ++;
 				}
@@ -120,7 +120,7 @@ public class Player : MonoBehaviour {
 			{
 				// One popup per tick shows the batch total, for example "+3" when three coins
 				// arrived in the same 0.3 s window.
-				CoinSaydirma.instance.ActivateCoinSaydirma(pos4, "+"+coinCount);
+				CoinSaydirma.instance.ActivateCoinSaydirma(posCoin, "+"+coinCount);
 			}
 				
 		}
@@ -181,9 +181,9 @@ public class Player : MonoBehaviour {
 		{
 			// Damps any rise toward zero velocity at factor 5*dt (0.1 at 0.02 s) before pulling
 			// down, so direction flips without overshoot.
-			myRigidBody.velocity = Vector3.Lerp(myRigidBody.velocity, pos3,5* Time.deltaTime);
+			myRigidBody.velocity = Vector3.Lerp(myRigidBody.velocity, posZero,5* Time.deltaTime);
 		}
-		myRigidBody.AddForce(pos1, ForceMode.Acceleration);
+		myRigidBody.AddForce(posDown, ForceMode.Acceleration);
 		
 	}
 	
@@ -191,9 +191,9 @@ public class Player : MonoBehaviour {
 	{
 		if(myRigidBody.velocity.y < 0)
 		{
-			myRigidBody.velocity = Vector3.Lerp(myRigidBody.velocity, pos3, 5*Time.deltaTime);
+			myRigidBody.velocity = Vector3.Lerp(myRigidBody.velocity, posZero, 5*Time.deltaTime);
 		}
-		myRigidBody.AddForce(pos2, ForceMode.Acceleration);
+		myRigidBody.AddForce(posUp, ForceMode.Acceleration);
 	}
 	
 	internal void ActivateShieldPower()

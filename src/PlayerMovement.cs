@@ -3,7 +3,7 @@ using UnityEngine;
 public class PlayerMovement : MonoBehaviour 
 {
 	public Transform myTransform;
-	Vector3 eugle;
+	Vector3 euler;
 	float angle;
 	Transform cameraFollow;
 	Rigidbody myRigidBody;
@@ -15,7 +15,7 @@ public class PlayerMovement : MonoBehaviour
 	{
 		myTransform		=	transform;
 		myRigidBody		=	rigidbody;
-		eugle 				= 	new Vector3(0,0,0);
+		euler 				= 	new Vector3(0,0,0);
 		
 		cameraObject = GameObject.FindGameObjectWithTag("MainCamera");
 		if (cameraObject != null)
@@ -61,8 +61,8 @@ public class PlayerMovement : MonoBehaviour
 		// Tilt is 6 degrees per unit of vertical speed, so rising at 2 gives 12 degrees, eased at
 		// 10*dt per step.
 		angle = Mathf.LerpAngle(angle,myRigidBody.velocity.y*6,10*Time.deltaTime);
-		eugle.z = -angle;
+		euler.z = -angle;
 		// Assigning the whole vector zeroes any X and Y rotation.
-		myTransform.eulerAngles = eugle;	
+		myTransform.eulerAngles = euler;	
 	}
 }

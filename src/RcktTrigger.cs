@@ -71,7 +71,7 @@ public class RcktTrigger : MonoBehaviour
 			// button.
 			int i = CoinSaydirma.instance.ActivateItemButtonAlma (posRocket, "+1");
 			ItemButonAlma itembuttonalma = CoinSaydirma.instance.itemButonAlmaTextObj [i].GetComponent<ItemButonAlma> ();
-			itembuttonalma.centerX = 104.97f;
+			itembuttonalma.centerX = posRocket.x;
 			itembuttonalma.centerY = -0.22f;
 
 

@@ -72,7 +72,7 @@ public class ShieldTrigger : MonoBehaviour
 			// shield button.
 			int i = CoinSaydirma.instance.ActivateItemButtonAlma (posShield, "+1");
 			ItemButonAlma itembuttonalma = CoinSaydirma.instance.itemButonAlmaTextObj [i].GetComponent<ItemButonAlma> ();
-			itembuttonalma.centerX = 104.23f;
+			itembuttonalma.centerX = posShield.x;
 			itembuttonalma.centerY = -2.72f;
 
 

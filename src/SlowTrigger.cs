@@ -70,7 +70,7 @@ public class SlowTrigger : MonoBehaviour
 			// the slow-motion button.
 			int i = CoinSaydirma.instance.ActivateItemButtonAlma (posSlow, "+1");
 			ItemButonAlma itembuttonalma = CoinSaydirma.instance.itemButonAlmaTextObj [i].GetComponent<ItemButonAlma> ();
-			itembuttonalma.centerX = 104.97f;
+			itembuttonalma.centerX = posSlow.x;
 			itembuttonalma.centerY = -1.06f;
 
 

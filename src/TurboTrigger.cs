@@ -72,7 +72,7 @@ public class TurboTrigger : MonoBehaviour
 			// button.
 			int i = CoinSaydirma.instance.ActivateItemButtonAlma (posTurbo, "+1");
 			ItemButonAlma itembuttonalma = CoinSaydirma.instance.itemButonAlmaTextObj [i].GetComponent<ItemButonAlma> ();
-			itembuttonalma.centerX = 102.72f;
+			itembuttonalma.centerX = posTurbo.x;
 			itembuttonalma.centerY = -2.72f;
 
 			GamePlayGUI.instance.UpdateTurboText ();

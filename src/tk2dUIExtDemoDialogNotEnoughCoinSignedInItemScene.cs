@@ -30,8 +30,8 @@ public class tk2dUIExtDemoDialogNotEnoughCoinSignedInItemScene : tk2dUIExtNaviga
     public void OnYesClick() {
         SoundEffectManager.instance.clickSoundPlay();
         Soomla.Store.StoreInventory.BuyItem(productID);
-        var abc = Soomla.Store.StoreInventory.GetItemBalance("currency_coin");
-        CoinTotal.text = abc.ToString();
+        var totalCoin = Soomla.Store.StoreInventory.GetItemBalance("currency_coin");
+        CoinTotal.text = totalCoin.ToString();
 
         QuitCikisNo.SetActive(false);
         GameManager.isDialogOpen = false;

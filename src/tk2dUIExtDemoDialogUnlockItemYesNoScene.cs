@@ -53,9 +53,9 @@ public class tk2dUIExtDemoDialogUnlockItemYesNoScene : tk2dUIExtNavigationElemen
     {
         SoundEffectManager.instance.clickSoundPlay();
 
-        var abc = GameVariables.getItemCost(GameManager.selectedSceneItemNo);
+        var cost = GameVariables.getItemCost(GameManager.selectedSceneItemNo);
 
-        Soomla.Store.StoreInventory.TakeItem("currency_coin", abc);
+        Soomla.Store.StoreInventory.TakeItem("currency_coin", cost);
 
         var totalCoin = Soomla.Store.StoreInventory.GetItemBalance("currency_coin");
         totalCoinText.text = totalCoin.ToString();

@@ -31,9 +31,9 @@ public class tk2dUIExtDemoDialogUnlockYesNoPlane : tk2dUIExtNavigationElement{
     {
         SoundEffectManager.instance.clickSoundPlay();
 
-        var abc = GameVariables.getPlaneCost(GameManager.selectedPlaneNo);
+        var cost = GameVariables.getPlaneCost(GameManager.selectedPlaneNo);
 
-        Soomla.Store.StoreInventory.TakeItem("currency_coin", abc);
+        Soomla.Store.StoreInventory.TakeItem("currency_coin", cost);
 
         var totalCoin = Soomla.Store.StoreInventory.GetItemBalance("currency_coin");
         totalCoinText.text = totalCoin.ToString();
