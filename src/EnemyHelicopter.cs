@@ -60,8 +60,8 @@ public class EnemyHelicopter : MonoBehaviour
 			slowVerSpeed = 0.75f;
 		}
 		// Horizontal speed is 1 normally and 0.5 in slow time.
-		this.horSpeed = ((!Player.instance.isSlowTimeOn) ? 1f : 0.5f);
-		this.verSpeed = ((!Player.instance.isSlowTimeOn) ? (slowVerSpeed * 2f) : slowVerSpeed);
+		this.horSpeed = Player.instance.isSlowTimeOn ? 0.5f : 1f;
+		this.verSpeed = Player.instance.isSlowTimeOn ? slowVerSpeed : slowVerSpeed * 2f;
 		this.posX.x = this.horSpeed * Time.deltaTime;
 		this.posY.y = this.verSpeed * Time.deltaTime;
 		this.myTransform.position += this.posX;

@@ -11,10 +11,10 @@ public class Restart : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
-		string[] s = {"gameplay1","gameplay2","gameplay3","gameplay4"};
+		string[] scenes = {"gameplay1","gameplay2","gameplay3","gameplay4"};
 		// The int overload excludes 4, so 0..3 indexes all four scenes evenly.
 		int rand = Random.Range(0,4);
-		Application.LoadLevel (s [rand]);
+		Application.LoadLevel (scenes [rand]);
 	}
 	
 	// Update is called once per frame

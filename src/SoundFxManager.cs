@@ -322,18 +322,18 @@ public class SoundFxManager : MonoBehaviour
 	{
 		if(GameManager.isMusicOn)
 		{
-			int musicNo = Random.Range(1, 4);
-			if(musicNo == 1)
+			int rand = Random.Range(1, 4);
+			if(rand == 1)
 			{
 				gameMusicAudioSource1.Play();
 				currentMusic = 1;
 			}
-			else if(musicNo == 2)
+			else if(rand == 2)
 			{
 				gameMusicAudioSource2.Play();
 				currentMusic = 2;
 			}
-			else if(musicNo == 3)
+			else if(rand == 3)
 			{
 				gameMusicAudioSource3.Play();
 				currentMusic = 3;

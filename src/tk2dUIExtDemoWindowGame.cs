@@ -139,7 +139,7 @@ public class tk2dUIExtDemoWindowGame : tk2dUIExtNavigationElement
             this.progressBarSlow.gameObject.SetActive(false);
         }
         // Polling stops only when no power-up remains active.
-        if ((((!this.checkStarted && !Player.instance.isSlowTimeOn) && !Player.instance.isTurboOn) && !Player.instance.isMagnetOn) && !Player.instance.isShieldOn)
+        if (!this.checkStarted && !Player.instance.isSlowTimeOn && !Player.instance.isTurboOn && !Player.instance.isMagnetOn && !Player.instance.isShieldOn)
         {
             CancelInvoke();
         }
