@@ -304,8 +304,7 @@ public class tk2dUIExtDemoWindowMenu : tk2dUIExtNavigationElement
 					// the coins are given, so later sign-ins skip it.
 					firstSignIn = PlayerPrefs.GetInt("firstSignIn",0);
 					if(firstSignIn == 0){
-						int coinNum = 500;
-						Soomla.Store.StoreInventory.GiveItem("currency_coin", coinNum);
+						Soomla.Store.StoreInventory.GiveItem("currency_coin", 500);
 						PlayerPrefs.SetInt("firstSignIn",1);
 						firstSignInImage.SetActive(false);
 					}
@@ -1138,18 +1137,16 @@ public class tk2dUIExtDemoWindowMenu : tk2dUIExtNavigationElement
 				Player.currentSpeed = -10.0f;
 				Player.isPlaneMoving = true;
 				// The plane moves for 0.5 s before it is swapped. isButtonReady stays false until
-				// destroyNextPlane turns it back on, so taps and swipes are ignored during the
+				// showPreviousPlane turns it back on, so taps and swipes are ignored during the
 				// move.
-				Invoke("destroyNextPlane",0.5f);
+				Invoke("showPreviousPlane",0.5f);
 			}
 		}
 	}
 	
-	internal void destroyNextPlane(){
+	internal void showPreviousPlane(){
 		PlaneInitMenu.instance.DeactivateObject();
 		Player.isPlaneMoving = false;
-		// Despite its name, this method steps back to the previous plane, and is the one
-		// PreviousPlane schedules.
 		GameManager.selectedPlaneNo = GameManager.selectedPlaneNo - 1;
 		updatePowerStars();
 		updatePlaneUnlockStatus();
@@ -1178,16 +1175,14 @@ public class tk2dUIExtDemoWindowMenu : tk2dUIExtNavigationElement
 				Player.isPlaneMoving = true;
 				Player.currentSpeed = -10.0f;
 				
-				Invoke("destroyPreviousPlane",0.5f);
+				Invoke("showNextPlane",0.5f);
 			}
 		}
 	}
 	
-	internal void destroyPreviousPlane(){
+	internal void showNextPlane(){
 		PlaneInitMenu.instance.DeactivateObject();
 		Player.isPlaneMoving = false;
-		// Despite its name, this method steps forward to the next plane, and is the one NextPlane
-		// schedules.
 		GameManager.selectedPlaneNo = GameManager.selectedPlaneNo + 1;
 		updatePowerStars();
 		updatePlaneUnlockStatus();

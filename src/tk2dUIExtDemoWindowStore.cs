@@ -34,9 +34,9 @@ public class tk2dUIExtDemoWindowStore : tk2dUIExtNavigationElement
     private tk2dUIExtDemoUpgrade bombCountPanel;
     private tk2dUIExtDemoUpgrade slowTimeDurationPanel;
     private tk2dUIExtDemoUpgrade slowTimeCountPanel;
-    private tk2dUIExtDemoUpgrade turboTimeDurationLevel;
+    private tk2dUIExtDemoUpgrade turboTimeDurationPanel;
     private tk2dUIExtDemoUpgrade turboCountPanel;
-    private tk2dUIExtDemoUpgrade rocketCountLevel;
+    private tk2dUIExtDemoUpgrade rocketCountPanel;
     float val;
     bool isLocked;
     int max;
@@ -121,16 +121,16 @@ public class tk2dUIExtDemoWindowStore : tk2dUIExtNavigationElement
         slowCount = PlayerPrefs.GetInt("SlowTimeSayisi", 0);
         slowTimeCountPanel.level = slowCount;
         slowTimeCountPanel.totalSlowTimeCount.text = "x " + slowCount.ToString();
-        turboTimeDurationLevel = GameObject.Find("UpgradeTurboTimeDuration").GetComponent<tk2dUIExtDemoUpgrade>();
-        turboTimeDurationLevel.level = PlayerPrefs.GetInt("turboTimeDurationLevel", 0);
+        turboTimeDurationPanel = GameObject.Find("UpgradeTurboTimeDuration").GetComponent<tk2dUIExtDemoUpgrade>();
+        turboTimeDurationPanel.level = PlayerPrefs.GetInt("turboTimeDurationLevel", 0);
         turboCountPanel = GameObject.Find("UpgradeTurboCount").GetComponent<tk2dUIExtDemoUpgrade>();
         turboCount = PlayerPrefs.GetInt("TurboSayisi", 0);
         turboCountPanel.level = turboCount;
         turboCountPanel.totalTurboCount.text = "x " + turboCount.ToString();
-        rocketCountLevel = GameObject.Find("UpgradeRocketCount").GetComponent<tk2dUIExtDemoUpgrade>();
+        rocketCountPanel = GameObject.Find("UpgradeRocketCount").GetComponent<tk2dUIExtDemoUpgrade>();
         rocketCount = PlayerPrefs.GetInt("FuzeSayisi", 0);
-        rocketCountLevel.level = rocketCount;
-        rocketCountLevel.totalRocketCount.text = "x " + rocketCount.ToString();
+        rocketCountPanel.level = rocketCount;
+        rocketCountPanel.totalRocketCount.text = "x " + rocketCount.ToString();
         updateButtons();
     }
     /// <summary>
@@ -252,7 +252,7 @@ public class tk2dUIExtDemoWindowStore : tk2dUIExtNavigationElement
         // nothing if scene2 is 0.
         isLocked = true;
 
-        // 4 levels
+        // 4 scenes
         for (int i = 1; i <= 4; i++)
         {
             if (PlayerPrefs.GetInt("scene" + i, 0) == 1)
@@ -373,15 +373,15 @@ public class tk2dUIExtDemoWindowStore : tk2dUIExtNavigationElement
         slowCount = PlayerPrefs.GetInt("SlowTimeSayisi", 0);
         slowTimeCountPanel.level = slowCount;
 
-        turboTimeDurationLevel = GameObject.Find("UpgradeTurboTimeDuration").GetComponent<tk2dUIExtDemoUpgrade>();
-        turboTimeDurationLevel.level = PlayerPrefs.GetInt("turboTimeDurationLevel", 0);
+        turboTimeDurationPanel = GameObject.Find("UpgradeTurboTimeDuration").GetComponent<tk2dUIExtDemoUpgrade>();
+        turboTimeDurationPanel.level = PlayerPrefs.GetInt("turboTimeDurationLevel", 0);
         turboCountPanel = GameObject.Find("UpgradeTurboCount").GetComponent<tk2dUIExtDemoUpgrade>();
         turboCount = PlayerPrefs.GetInt("TurboSayisi", 0);
         turboCountPanel.level = turboCount;
 
-        rocketCountLevel = GameObject.Find("UpgradeRocketCount").GetComponent<tk2dUIExtDemoUpgrade>();
+        rocketCountPanel = GameObject.Find("UpgradeRocketCount").GetComponent<tk2dUIExtDemoUpgrade>();
         rocketCount = PlayerPrefs.GetInt("FuzeSayisi", 0);
-        rocketCountLevel.level = rocketCount;
+        rocketCountPanel.level = rocketCount;
 
         // Count and duration panels of the same power-up share an item number (2 shield, 3 magnet,
         // 5 slow time, 6 turbo), so one unlock opens both.
@@ -394,8 +394,8 @@ public class tk2dUIExtDemoWindowStore : tk2dUIExtNavigationElement
         updateButtonIfPart(5, slowTimeCountPanel, false);
         updateButtonIfPart(5, slowTimeDurationPanel, true);
         updateButtonIfPart(6, turboCountPanel, false);
-        updateButtonIfPart(6, turboTimeDurationLevel, true);
-        updateButtonIfPart(7, rocketCountLevel, false);
+        updateButtonIfPart(6, turboTimeDurationPanel, true);
+        updateButtonIfPart(7, rocketCountPanel, false);
     }
     /// <summary>
     /// Each duration purchase adds 2.0 to the base duration and saves it. A base of 5 becomes 9
@@ -538,10 +538,10 @@ public class tk2dUIExtDemoWindowStore : tk2dUIExtNavigationElement
     {
         GameVariables.turboBaseDuration = GameVariables.turboBaseDuration + 2.0f;
         PlayerPrefs.SetFloat("turboTimeBaseDuration", GameVariables.turboBaseDuration);
-        turboTimeDurationLevel = GameObject.Find("UpgradeTurboTimeDuration").GetComponent<tk2dUIExtDemoUpgrade>();
-        turboTimeDurationLevel.level++;
-        PlayerPrefs.SetInt("turboTimeDurationLevel", turboTimeDurationLevel.level);
-        StoreInventory.TakeItem("currency_coin", turboTimeDurationLevel.costs[turboTimeDurationLevel.level - 1]);
+        turboTimeDurationPanel = GameObject.Find("UpgradeTurboTimeDuration").GetComponent<tk2dUIExtDemoUpgrade>();
+        turboTimeDurationPanel.level++;
+        PlayerPrefs.SetInt("turboTimeDurationLevel", turboTimeDurationPanel.level);
+        StoreInventory.TakeItem("currency_coin", turboTimeDurationPanel.costs[turboTimeDurationPanel.level - 1]);
         totalCoin = StoreInventory.GetItemBalance("currency_coin");
         updateCoin();
         updateButtons();
@@ -553,10 +553,10 @@ public class tk2dUIExtDemoWindowStore : tk2dUIExtNavigationElement
         rocketSayisi = PlayerPrefs.GetInt("FuzeSayisi", 0);
         rocketSayisi++;
         PlayerPrefs.SetInt("FuzeSayisi", rocketSayisi);
-        rocketCountLevel = GameObject.Find("UpgradeRocketCount").GetComponent<tk2dUIExtDemoUpgrade>();
-        rocketCountLevel.level = rocketSayisi;
-        rocketCountLevel.totalRocketCount.text = "x " + rocketSayisi.ToString();
-        StoreInventory.TakeItem("currency_coin", rocketCountLevel.costs[rocketCountLevel.level - 1]);
+        rocketCountPanel = GameObject.Find("UpgradeRocketCount").GetComponent<tk2dUIExtDemoUpgrade>();
+        rocketCountPanel.level = rocketSayisi;
+        rocketCountPanel.totalRocketCount.text = "x " + rocketSayisi.ToString();
+        StoreInventory.TakeItem("currency_coin", rocketCountPanel.costs[rocketCountPanel.level - 1]);
         totalCoin = StoreInventory.GetItemBalance("currency_coin");
         updateCoin();
         updateButtons();
